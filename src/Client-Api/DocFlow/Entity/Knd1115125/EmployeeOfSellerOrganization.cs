@@ -1,0 +1,22 @@
+using Jalmevo.Client.Api.Validation;
+
+namespace Jalmevo.Client.Api.Entity.Knd1115125
+{
+    /// <summary>
+    /// Сведения о лице, подписавшем документ от имени организации
+    /// </summary>
+    public class EmployeeOfSellerOrganization : PersonWhoDelivery
+    {
+        /// <summary>
+        /// Иные сведения
+        /// </summary>
+        [RequiredLength(MinLength = 1, MaxLength = 255, PropertyName = "Иные сведения")]
+        public string OtherInformation { get; set; }
+
+        /// <summary>
+        /// Основание полномочий
+        /// </summary>
+        [RequiredLength(MinLength = 1, MaxLength = 120, PropertyName = "Основание полномочий")]
+        public string Authority { get; set; }
+    }
+}

@@ -1,0 +1,36 @@
+using Jalmevo.Client.Api.COM;
+using Jalmevo.Client.Api.Entity.Shared;
+using Jalmevo.Client.Api.Validation;
+using System.Runtime.InteropServices;
+
+namespace Jalmevo.Client.Api.Entity.ParticipiantInfo
+{
+    /// <summary>
+    /// Сведения о российской организации - участнике хозяйственной жизни
+    /// </summary>
+    [ClassInterface(ClassInterfaceType.AutoDual)]
+    public class UlEconomicLifeParticipiantInfo : EconomicLifeParticipiantInfo
+    {
+        /// <summary>
+        /// Наименование
+        /// </summary>
+        [RequiredLength(MinLength = 1, MaxLength = 1000, PropertyName = "Наименование полное")]
+        [Required("Наименование полное")]
+        public string Name { get; set; }
+
+        /// <summary>
+        /// ИНН
+        /// </summary>
+        [ExactLength(10, PropertyName = "ИНН")]
+        [Pattern("^([0-9]{1}[1-9]{1}|[1-9]{1}[0-9]{1})[0-9]{8}$", PropertyName = "ИНН")]
+        [Required("ИНН")]
+        public string Inn { get; set; }
+
+        /// <summary>
+        /// КПП
+        /// </summary>
+        [ExactLength(9, PropertyName = "КПП")]
+        [Pattern("^([0-9]{1}[1-9]{1}|[1-9]{1}[0-9]{1})([0-9]{2})([0-9A-Z]{2})([0-9]{3})$", PropertyName = "КПП")]
+        public string Kpp { get; set; }
+    }
+}

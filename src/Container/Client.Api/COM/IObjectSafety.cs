@@ -1,0 +1,23 @@
+namespace Jalmevo.Client.Api.COM
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    [ComImport]
+    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    [Guid("CB5BDC81-93C1-11CF-8F20-00805F2CD064")]
+    internal interface IObjectSafety
+    {
+        [PreserveSig]
+        int GetInterfaceSafetyOptions(
+            ref Guid riid,
+            out int pdwSupportedOptions,
+            out int pdwEnabledOptions);
+
+        [PreserveSig]
+        int SetInterfaceSafetyOptions(
+            ref Guid riid,
+            int dwOptionSetMask,
+            int dwEnabledOptions);
+    }
+}

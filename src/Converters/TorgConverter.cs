@@ -1,0 +1,6 @@
+namespace Jalmevo.Client.Api.Converters
+{
+    internal class TorgConverter
+    {
+    }
+}

@@ -1,0 +1,56 @@
+namespace Jalmevo.Client.Api.Document.DocumentByFormat1115128
+{
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class SvFLTip
+    {
+
+        private FIOTip fIOField;
+
+        private string iNNFLField;
+
+        private string inyeSvedField;
+
+        [System.Xml.Serialization.XmlElementAttribute("ФИО")]
+        public FIOTip FIO
+        {
+            get
+            {
+                return this.fIOField;
+            }
+            set
+            {
+                this.fIOField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute("ИННФЛ")]
+        public string INNFL
+        {
+            get
+            {
+                return this.iNNFLField;
+            }
+            set
+            {
+                this.iNNFLField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute("ИныеСвед")]
+        public string InyeSved
+        {
+            get
+            {
+                return this.inyeSvedField;
+            }
+            set
+            {
+                this.inyeSvedField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,30 @@
+namespace Jalmevo.Client.Api.Document.DocumentByFormat1115131
+{
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.7.2558.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlRootAttribute("СумНДСТип")]
+    public partial class SumNDSTip
+    {
+
+        private object itemField;
+
+        [System.Xml.Serialization.XmlElementAttribute("БезНДС", typeof(SumNDSTipBezNDS))]
+        [System.Xml.Serialization.XmlElementAttribute("ДефНДС", typeof(SumNDSTipDefNDS))]
+        [System.Xml.Serialization.XmlElementAttribute("СумНал", typeof(decimal))]
+        public object Item
+        {
+            get
+            {
+                return this.itemField;
+            }
+            set
+            {
+                this.itemField = value;
+            }
+        }
+    }
+}

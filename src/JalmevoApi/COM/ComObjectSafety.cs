@@ -1,0 +1,60 @@
+namespace Jalmevo.Client.Api.COM
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    ///     Реализация IObjectSafety. Для нормальной работы с Java  и IObjectSafety требуется наличие в параметрах конструктора
+    ///     класса значения INTERFACESAFE_FOR_UNTRUSTED_CALLER.
+    ///     INTERFACESAFE_FOR_UNTRUSTED_CALLER снимает ограничения для недоверяемого скриптлета
+    /// </summary>
+    [Serializable]
+    [ComVisible(true)]
+    public abstract class ComObjectSafety : IObjectSafety
+    {
+        /// <summary>
+        ///     Параметры скриптовой безопасности для COM объектов
+        /// </summary>
+        [Flags]
+        public enum ObjectSafetyOptions
+        {
+            /// <summary>
+            ///     Интерфейс безопасен для работы с недоверяемыми (ненадежными) источниками.
+            /// </summary>
+            INTERFACESAFE_FOR_UNTRUSTED_CALLER = 0x00000001,
+
+            /// <summary>
+            ///     Данные,передаваемые интерфейсу,являются полностью safe. Объекты,реализующие метод GetInterfaceSafetyOptions
+            ///     также могут снять ограничения на использование недоверенных данных.
+            /// </summary>
+            INTERFACESAFE_FOR_UNTRUSTED_DATA = 0x00000002,
+
+            /// <summary>
+            ///     Объект способен поддерживать интерфейс IDispatchEx
+            /// </summary>
+            INTERFACE_USES_DISPEX = 0x00000004,
+
+            /// <summary>
+            ///     Объект способен поддерживать интерфейс IIntfrSecurityManager
+            /// </summary>
+            INTERFACE_USES_SECURITY_MANAGER = 0x00000008
+        }
+
+        int IObjectSafety.GetInterfaceSafetyOptions(ref Guid riid, out Int32 pdwSupportedOptions,
+                                                    out Int32 pdwEnabledOptions)
+        {
+            var objSafetyOptsFlags = (ObjectSafetyOptions.INTERFACESAFE_FOR_UNTRUSTED_CALLER |
+                                      ObjectSafetyOptions.INTERFACESAFE_FOR_UNTRUSTED_DATA);
+
+            pdwSupportedOptions = (int)objSafetyOptsFlags;
+            pdwEnabledOptions = (int)objSafetyOptsFlags;
+
+            return 0; //ok
+        }
+
+        int IObjectSafety.SetInterfaceSafetyOptions(ref Guid riid, Int32 dwOptionSetMask, Int32 dwEnabledOptions)
+        {
+            return 0; /*ok*/
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using Jalmevo.Api.ClientShared;
+
+namespace Jalmevo.Client.Api
+{
+    internal interface IJalmevoApiHelper : IComJalmevoApiHelper
+    {
+        byte[] DecryptMessageWithRSA(byte[] certificateBody, byte[] message);
+    }
+}

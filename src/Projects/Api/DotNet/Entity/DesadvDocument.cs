@@ -1,0 +1,200 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Jalmevo.Client.Api.COM;
+using Jalmevo.Client.Api.Converters.EDI;
+using Jalmevo.Client.Api.Document;
+using Jalmevo.Client.Api.Document.Desadv;
+using Jalmevo.Client.Api.Entity.Staff;
+using Jalmevo.Client.Api.Validation;
+using Jalmevo.TTC.Container.Entities;
+
+namespace Jalmevo.Client.Api.Entity
+{
+    public class DesadvDocument : ComObjectSafety, IDocument
+    {
+        public DesadvDocument()
+        {
+            _sender = new EdoParticipant();
+            _recipient = new EdoParticipant();
+            LinkedDocuments = new List<string>();
+            Orders = new List<OrderData>();
+            Payments = new List<PaymentData>();
+            Torgs = new List<TorgData>();
+            Contracts = new List<ContractData>();
+            Products = new List<ProductData>();
+        }
+
+        private readonly IParticipant _sender;
+        private readonly IParticipant _recipient;
+
+        #region IDocument
+
+        /// <summary>
+        /// Требуется повторная подпись документа получателем / отправителем
+        /// </summary>
+        public bool ResignRequired { get; set; }
+
+        /// <summary>
+        /// Список хэшей сертификатов для подписания
+        /// </summary>
+        public IEnumerable<string> CertificateForSign { get; private set; }
+
+
+        /// <summary>
+        /// Список подписей документа
+        /// </summary>
+        public IEnumerable<byte[]> Signatures { get; private set; }
+
+        /// <summary>
+        /// Дата документа
+        /// </summary>
+        public DateTime? Date { get; set; }
+
+        /// <summary>
+        /// Номер счета
+        /// </summary>
+        public string DealNumber { get; set; }
+
+        /// <summary>
+        /// Подразделение
+        /// </summary>
+        public Department Department { get; set; }
+
+        /// <summary>
+        /// Комментарий
+        /// </summary>
+        public string Comment { get; set; }
+
+        /// <summary>
+        /// Тема
+        /// </summary>
+        public string Subject { get; set; }
+
+        /// <summary>
+        /// Внешний идентификатор отправителя
+        /// </summary>
+        public string DocFlowId { get; set; }
+
+        /// <summary>
+        /// Внешний идентификатор
+        /// </summary>
+        public string ExternalIdentifier { get; set; }
+
+        /// <summary>
+        /// Внутренний идентификатор
+        /// </summary>
+        public string InternalIdentifier { get; set; }
+
+        /// <summary>
+        /// Тип документа
+        /// </summary>
+        public DocumentType Type => DocumentType.Desadv;
+
+        /// <summary>
+        /// Отправитель
+        /// </summary>
+        public IParticipant Sender { get; set; }
+
+        /// <summary>
+        /// Получатель
+        /// </summary>
+        public IParticipantWithAgreement Recipient { get; set; }
+
+        /// <summary>
+        /// Данные для связи с отправителем
+        /// </summary>
+        public DocumentContactInfo SenderContactInfo { get; set; }
+
+        /// <summary>
+        /// Данные для связи с получателем
+        /// </summary>
+        public DocumentContactInfo ReceiverContactInfo { get; set; }
+
+        /// <summary>
+        /// Данные XML-файла
+        /// </summary>
+        public byte[] Image { get; private set; }
+
+        #endregion
+
+        /// <summary>
+        /// Идентификаторы электронных документов, к которым относится данный документ
+        /// </summary>
+        public IEnumerable<string> LinkedDocuments { 
+            get => _linkedDocuments; 
+            set => _linkedDocuments = value.ToList(); 
+        } 
+        private IList<string> _linkedDocuments;
+
+        /// <summary>
+        /// Номер уведомления
+        /// </summary>
+        [Required("\"Номер уведомления\"")]
+        public string Number { get; set; }
+
+        /// <summary>
+        /// Дата формирования
+        /// </summary>
+        public DateTime? DateSys { get; set; }
+
+        /// <summary>
+        /// Время формирования
+        /// </summary>
+        public DateTime? TimeSys { get; set; }
+
+        public IList<OrderData> Orders { get; private set; }
+
+        public IList<PaymentData> Payments { get; private set; }
+
+        public IList<TorgData> Torgs { get; private set; }
+
+        public IList<ContractData> Contracts { get; private set; }
+
+        public ParticipantData Supplier { get; set; }
+        public string[] PlaceOfDispatch { get; set; }
+
+        public ParticipantData Buyer { get; set; }
+
+        public IList<TransportData> Transport { get; private set; }
+
+        public byte QuantityTypeGoods { get; set; }
+
+        public PriceType GrossPrice { get; set; }
+
+        public IList<ProductData> Products { get; private set; }
+
+        public DescriptionAdditionalParameter[] AdditionalParameter { get; set; }
+
+        public void AddCertificateForSign(string thumbprint)
+        {
+        }
+
+        public void AddExistingSignature(byte[] signature)
+        {
+        }
+
+        public string ExportToXmlString()
+        {
+            return DocumentSerializer.SerializeObject(new DesadvConverter().Convert(this));
+        }
+
+        public void ImportFromXmlFile(string filePath)
+        {
+            ImportFromXmlString(File.ReadAllText(filePath, DocumentSerializer.DefaultEncoding));
+        }
+
+        public void ImportFromXmlString(string xml)
+        {
+            var document = DocumentSerializer.Deserialize<DESADV>(xml);
+            DesadvConverter.Convert(this, document);
+        }
+
+        public bool Validate(out string[] errors)
+        {
+            errors = null;
+            return true;
+        }
+    }
+}

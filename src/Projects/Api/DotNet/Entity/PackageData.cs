@@ -1,0 +1,14 @@
+using Jalmevo.Client.Api.COM;
+
+namespace Jalmevo.Client.Api.Entity
+{
+    public class PackageData : ComObjectSafety
+    {
+        public string Id { get; set; }
+        public string Cod { get; set; }
+        public string Name { get; set; }
+        public string PaletToType { get; set; }
+        public byte QuantityPeGoods { get; set; }
+        public PackageGoodsData Product { get; private set; }
+    }
+}
