@@ -3,7 +3,7 @@ using Jalmevo.Client.Api.Validation;
 
 namespace Jalmevo.Client.Api.Entity
 {
-    public class InformationAbountWorkResultAcceptance
+    public partial class InformationAbountWorkResultAcceptance
     {
         /// <summary>
         /// Содержание операции

@@ -4,7 +4,7 @@ using Jalmevo.Client.Api.Validation;
 
 namespace Jalmevo.Client.Api.Entity
 {
-    public class InformationAboutAcceptance
+    public partial class InformationAboutAcceptance
     {
 
         /// <summary>

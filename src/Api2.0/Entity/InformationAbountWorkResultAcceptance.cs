@@ -8,7 +8,7 @@ namespace Jalmevo.Client.Api.Entity
 {
     [ClassInterface(ClassInterfaceType.None)]
     [ComDefaultInterface(typeof(IInformationAbountWorkResultAcceptance))]
-	public class InformationAbountWorkResultAcceptance : ComObjectSafety,IInformationAbountWorkResultAcceptance
+	public partial class InformationAbountWorkResultAcceptance : ComObjectSafety,IInformationAbountWorkResultAcceptance
     {
         [RequiredLength(MinLength = 1, MaxLength = 256)]
         public string SignerTypeIO { get; set; }

@@ -8,7 +8,7 @@ namespace Jalmevo.Client.Api.Entity
 {
     [ClassInterface(ClassInterfaceType.None)]
     [ComDefaultInterface(typeof(IInformationAboutAcceptance))]
-	public class InformationAboutAcceptance : ComObjectSafety,IInformationAboutAcceptance
+	public partial class InformationAboutAcceptance : ComObjectSafety,IInformationAboutAcceptance
     {
         [RequiredLength(MinLength = 1, MaxLength = 256)]
         public string SignerTypeIO { get; set; }
