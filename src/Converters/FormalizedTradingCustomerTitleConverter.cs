@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using RalleTro.TTC.DocFlow.BE;
+using DocumentAction = RalleTro.TTC.DocFlow.BE.DocumentAction;
 using Jalmevo.Client.Api.Document.FormalizedTradingCustomerTitle;
 using Jalmevo.Client.Api.Entity;
 using Jalmevo.Client.Api.Entity.Knd1115125;

@@ -1,7 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using Jalmevo.Client.Api.COM;
+using Jalmevo.Client.Api.Converters.EDI;
+using Jalmevo.Client.Api.Document;
+using Jalmevo.Client.Api.Document.Pricat;
 using Jalmevo.Client.Api.Entity.Staff;
 using Jalmevo.TTC.Container.Entities;
 
@@ -159,6 +163,11 @@ namespace Jalmevo.Client.Api.Entity
         public PricatDocument()
         {
             _linkedDocuments = new List<string>();
+            Pricat = new PricatType();
+            Doc = new DocData();
+            Supplier = new ParticipantData();
+            Buyer = new ParticipantData();
+            Goods = new GoodsData();
         }
 
         /// <summary>
@@ -184,7 +193,7 @@ namespace Jalmevo.Client.Api.Entity
         /// </summary>
         public string ExportToXmlString()
         {
-            return string.Empty;
+            return DocumentSerializer.SerializeObject(new PricatConverter().Convert(this));
         }
 
         /// <summary>
@@ -192,6 +201,7 @@ namespace Jalmevo.Client.Api.Entity
         /// </summary>
         public void ImportFromXmlFile(string filePath)
         {
+            ImportFromXmlString(File.ReadAllText(filePath, DocumentSerializer.DefaultEncoding));
         }
 
         /// <summary>
@@ -199,6 +209,8 @@ namespace Jalmevo.Client.Api.Entity
         /// </summary>
         public void ImportFromXmlString(string xml)
         {
+            var document = DocumentSerializer.Deserialize<PRICAT>(xml);
+            PricatConverter.Convert(this, document);
         }
 
         /// <summary>

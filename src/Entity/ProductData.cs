@@ -10,6 +10,7 @@ namespace Jalmevo.Client.Api.Entity
         {
             Certificates = new List<CertificateData>();
             AnalogProducts = new List<AnalogProductData>();
+            QuantityDetail = new QuantityDetailData();
         }
 
         /// <summary>

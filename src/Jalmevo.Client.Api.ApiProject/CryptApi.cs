@@ -1,10 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using Jalmevo.Client.Api.COM;
-using Jalmevo.Client.Api.DefaultEdxProxies;
 using Jalmevo.Client.Api.Entity;
-using Jalmevo.Client.Api.Sertificate;
-using Jalmevo.TTC.Logger;
 
 namespace Jalmevo.Client.Api
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 
 namespace Jalmevo.Client.Api
@@ -54,7 +55,15 @@ namespace Jalmevo.Client.Api
             Func<X509Certificate2, bool> searchCriteria)
         {
             var store = new X509Store(storeName, storeLocation);
-            store.Open(OpenFlags.ReadOnly);
+            try
+            {
+                store.Open(OpenFlags.ReadOnly);
+            }
+            catch (CryptographicException)
+            {
+                // вне Windows хранилища LocalMachine, кроме Root и CA, нет: сертификата в нем нет
+                return null;
+            }
 
             var certificate = store.Certificates
                 .Cast<X509Certificate2>()

@@ -1,6 +1,6 @@
 using System;
 using Jalmevo.Api.ClientShared.Entity;
-using AccountInfo = Jalmevo.Api.ClientShared.Entity.AccountInfo;
+using AccountInfoDto = Jalmevo.Api.ClientShared.Entity.AccountInfo;
 using NegotiationTaskInfo = Jalmevo.Api.ClientShared.Entity.NegotiationTaskInfo;
 
 namespace Jalmevo.Client.Api.Entity
@@ -17,8 +17,8 @@ namespace Jalmevo.Client.Api.Entity
         private Staff.Employee _recipient;
         private string _recipientComment;
         private string _initiatorComment;
-        private AccountInfo.DepartmentShortInfoType _recipientDepartment;
-        private AccountInfo.DepartmentShortInfoType _initiatorDepartment;
+        private AccountInfoDto.DepartmentShortInfoType _recipientDepartment;
+        private AccountInfoDto.DepartmentShortInfoType _initiatorDepartment;
 
         public Guid Id { get => _id; set => _id = value; }
         public Guid DocFlowId { get => _docFlowId; set => _docFlowId = value; }
@@ -30,8 +30,8 @@ namespace Jalmevo.Client.Api.Entity
         public Staff.Employee Recipient { get => _recipient; set => _recipient = value; }
         public string RecipientComment { get => _recipientComment; set => _recipientComment = value; }
         public string InitiatorComment { get => _initiatorComment; set => _initiatorComment = value; }
-        public AccountInfo.DepartmentShortInfoType RecipientDepartment { get => _recipientDepartment; set => _recipientDepartment = value; }
-        public AccountInfo.DepartmentShortInfoType InitiatorDepartment { get => _initiatorDepartment; set => _initiatorDepartment = value; }
+        public AccountInfoDto.DepartmentShortInfoType RecipientDepartment { get => _recipientDepartment; set => _recipientDepartment = value; }
+        public AccountInfoDto.DepartmentShortInfoType InitiatorDepartment { get => _initiatorDepartment; set => _initiatorDepartment = value; }
 
         public NegotiationFullTask(NegotiationFullTaskInfoDto fulltaskInfoDto)
         {

@@ -9,7 +9,6 @@ using Jalmevo.Client.Api.Converters;
 using Jalmevo.Client.Api.Converters.Converters502;
 using Jalmevo.Client.Api.Document.FormalizedConsigmentCustomerTitle;
 using Jalmevo.Client.Api.Entity.Staff;
-using Jalmevo.Client.Api.Exceptions.Validation;
 using Jalmevo.Client.Api.Validation;
 using Jalmevo.TTC.Container.Entities;
 
@@ -158,7 +157,24 @@ namespace Jalmevo.Client.Api.Entity
 		/// <exception cref="IOExceptionWrapper">Ошибка при вводе-выводе</exception>
 		public void ImportFromXmlFile(string filePath)
 		{
-			var formalizedConsigmentDocument = ImportFromXmlBytes(File.ReadAllBytes(filePath));
+			Fill(ImportFromXmlBytes(File.ReadAllBytes(filePath)));
+		}
+
+		/// <summary>
+		/// Произвести импорт данных из ФР титула покупателя в XML-представлении.
+		/// </summary>
+		/// <param name="xmlRepresentation">XML-представление</param>
+		public void ImportFromXmlString(string xmlRepresentation)
+		{
+			using (var stringReader = new StringReader(xmlRepresentation))
+			{
+				var deserialized = (FormalizedConsigmentCustomerTitle)new XmlSerializer(typeof(FormalizedConsigmentCustomerTitle)).Deserialize(stringReader);
+				Fill(FormalizedConsigmentCustomerTitleConverter.Convert(deserialized));
+			}
+		}
+
+		private void Fill(FormalizedConsigmentCustomerTitleDocument formalizedConsigmentDocument)
+		{
 			ExternalIdentifier = formalizedConsigmentDocument.ExternalIdentifier;
 			InternalIdentifier = formalizedConsigmentDocument.InternalIdentifier;
 			Warrant = formalizedConsigmentDocument.Warrant;
@@ -174,6 +190,7 @@ namespace Jalmevo.Client.Api.Entity
 			VendorTitle = formalizedConsigmentDocument.VendorTitle;
 			AdditionalInformation = formalizedConsigmentDocument.AdditionalInformation;
 			Signer = formalizedConsigmentDocument.Signer;
+			DocumentFileIdentifier = formalizedConsigmentDocument.DocumentFileIdentifier;
 			if (formalizedConsigmentDocument.Image != null)
 				Image = formalizedConsigmentDocument.Image;
 		}

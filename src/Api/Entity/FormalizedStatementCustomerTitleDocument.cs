@@ -10,7 +10,6 @@ using Jalmevo.Client.Api.Converters;
 using Jalmevo.Client.Api.Converters.Converters502;
 using Jalmevo.Client.Api.Document.FormalizedStatementCustomerTitle;
 using Jalmevo.Client.Api.Entity.Staff;
-using Jalmevo.Client.Api.Exceptions.Validation;
 using Jalmevo.Client.Api.Validation;
 using Jalmevo.TTC.Container.Entities;
 
@@ -155,6 +154,19 @@ namespace Jalmevo.Client.Api.Entity
 		{
 			var formalizedStatementDocument = ImportFromXmlBytes(File.ReadAllBytes(filePath));
 			Fill(formalizedStatementDocument);
+		}
+
+		/// <summary>
+		/// Произвести импорт данных из ФР титула заказчика в XML-представлении.
+		/// </summary>
+		/// <param name="xmlRepresentation">XML-представление</param>
+		public void ImportFromXmlString(string xmlRepresentation)
+		{
+			using (var stringReader = new StringReader(xmlRepresentation))
+			{
+				var deserialized = (FormalizedStatementCustomerTitle)new XmlSerializer(typeof(FormalizedStatementCustomerTitle)).Deserialize(stringReader);
+				Fill(FormalizedStatementCustomerTitleConverter.Convert(deserialized));
+			}
 		}
 
 		/// <summary>

@@ -117,14 +117,8 @@ namespace Jalmevo.Client.Api.Entity
 
 		public DescriptionAdditionalParameter[] AdditionalParameter
 		{
-			get
-			{
-				throw new InvalidOperationException();
-			}
-			set
-			{
-				throw new InvalidOperationException();
-			}
+			get;
+			set;
 		}
 	}
 }

@@ -27,7 +27,7 @@ namespace Jalmevo.Client.Api.Converters
 			return GetShortTimeString(dt.Value);
 		}
 
-		public static string GetShortTimeString(DateTime? dateTime)
+		public static string GetShortTimeString(this DateTime? dateTime)
 		{
 			return dateTime?.ToString(ShortTimeString, CultureInfo.InvariantCulture);
 		}
@@ -42,7 +42,7 @@ namespace Jalmevo.Client.Api.Converters
 			return dateTime?.ToString(format, CultureInfo.InvariantCulture);
 		}
 
-		public static string GetShortDateString(DateTime? dateTime)
+		public static string GetShortDateString(this DateTime? dateTime)
 		{
 			return dateTime?.ToString(ShortDateFormat, CultureInfo.InvariantCulture);
 		}
@@ -52,7 +52,7 @@ namespace Jalmevo.Client.Api.Converters
 			return dateTime?.ToString(LongDateFormat, CultureInfo.InvariantCulture);
 		}
 
-		public static DateTime? GetDateFromString(string dateTime)
+		public static DateTime? GetDateFromString(this string dateTime)
 		{
 			if (string.IsNullOrWhiteSpace(dateTime))
 				return null;
@@ -92,7 +92,7 @@ namespace Jalmevo.Client.Api.Converters
 		/// </summary>
 		/// <param name="docType">Тип документа</param>
 		/// <returns>Перечисление, обзачающее тип документа</returns>
-		public static DocumentType ConvertStringToDocumentType(string docType)
+		public static DocumentType ConvertStringToDocumentType(this string docType)
 		{
 			if (Enum.TryParse(docType, true, out DocumentType dt))
 			{
@@ -112,7 +112,7 @@ namespace Jalmevo.Client.Api.Converters
 			}
 		}
 
-		public static decimal ConvertStringToDecimal(string strDecimalPresentation)
+		public static decimal ConvertStringToDecimal(this string strDecimalPresentation)
 		{
 			return Convert.ToDecimal(strDecimalPresentation.Replace('.', ','), new CultureInfo("ru-ru"));
 		}
@@ -128,7 +128,7 @@ namespace Jalmevo.Client.Api.Converters
 				dateAndTime = string.Format("{0} {1}", date, time.Replace('.', ':'));
 			return ConverterUtils.GetDateFromString(dateAndTime);
 		}
-		public static DateTime GetDateAndTimeFromString(string dateTime)
+		public static DateTime GetDateAndTimeFromString(this string dateTime)
 		{
 			return DateTime.ParseExact(dateTime, "dd.MM.yyyy HH.mm.ss", CultureInfo.InvariantCulture);
 		}

@@ -5,6 +5,11 @@ namespace Jalmevo.Client.Api.Converters
 {
     static class GenericConverter
     {
+        public static string ToString<T>(T? value) where T : struct
+        {
+            return value == null ? null : Convert.ToString(value.Value, CultureInfo.InvariantCulture);
+        }
+
         public static string ToString<T>(T? value, string format) where T : struct
         {
             string formatPlaceholder = string.Format("{{0:{0}}}", format);
@@ -14,7 +19,7 @@ namespace Jalmevo.Client.Api.Converters
                 return string.Format(formatPlaceholder, value.Value);
         }
 
-        public static T? FromString<T>(string value) where T : struct
+        public static T? FromString<T>(this string value) where T : struct
         {
 	        if (string.IsNullOrEmpty(value))
 		        return default(T);

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using TISystems.TTC.DocFlow.BE.DocumentAction;
+using RalleTro.TTC.DocFlow.BE.DocumentAction;
 
 namespace Jalmevo.Client.Api.Converters
 {

@@ -37,6 +37,7 @@ namespace Jalmevo.Client.Api.Converters
             return new Document.FormalizedTrading.FormalizedTrading
             {
                 VersProg = document.ProgramVersion,
+                VersForm = FajlVersForm.Item501,
                 IdFajl = document.FileIdentifier,
                 SvUchDokObor = new FajlSvUchDokObor
                     {
@@ -51,6 +52,7 @@ namespace Jalmevo.Client.Api.Converters
                     },
                 Dokument = new FajlDokument
                 {
+                    KND = FajlDokumentKND.Item1175010,
                     DataInfPr = ConverterUtils.GetShortDateString(document.DocumentCreationDateTime),
                     VremInfPr = ConverterUtils.GetShortTimeString(document.DocumentCreationDateTime),
                     OsnDoverOrgSost = document.WarrantDocument,

@@ -8,6 +8,7 @@ using Jalmevo.Client.Api.Document.FormalizedStatement;
 using Jalmevo.Client.Api.Entity;
 using Jalmevo.Client.Api.Utils;
 using Jalmevo.TTC.Container.Entities;
+using Participant = Jalmevo.TTC.Container.Entities.Participant;
 using TTC = Jalmevo.TTC;
 using Entity = Jalmevo.Client.Api.Entity;
 using Converters = Jalmevo.Client.Api.Converters;

@@ -362,14 +362,17 @@ namespace Jalmevo.Client.Api.Converters
             {
                 return new FajlInfPokSodFHZh4SvPrinSvLicPrin
                 {
-                    Item = new FajlInfPokSodFHZh4SvPrinSvLicPrinInLicoPredOrgPrin
+                    Item = new FajlInfPokSodFHZh4SvPrinSvLicPrinInLico
                     {
-                        FIO = Convert(agentOfOrganization.PersonName),
-                        Dolzhnost = agentOfOrganization.Position,
-                        InyeSved = agentOfOrganization.OtherInformation,
-                        OsnDoverOrgPrin = agentOfOrganization.AuthorityOfDelivery,
-                        NaimOrgPrin = agentOfOrganization.OrganizationName,
-                        OsnPolnPredPrin = agentOfOrganization.AuthorityOfAgent
+                        Item = new FajlInfPokSodFHZh4SvPrinSvLicPrinInLicoPredOrgPrin
+                        {
+                            FIO = Convert(agentOfOrganization.PersonName),
+                            Dolzhnost = agentOfOrganization.Position,
+                            InyeSved = agentOfOrganization.OtherInformation,
+                            OsnDoverOrgPrin = agentOfOrganization.AuthorityOfDelivery,
+                            NaimOrgPrin = agentOfOrganization.OrganizationName,
+                            OsnPolnPredPrin = agentOfOrganization.AuthorityOfAgent
+                        }
                     }
                 };
             }
@@ -379,11 +382,14 @@ namespace Jalmevo.Client.Api.Converters
             {
                 return new FajlInfPokSodFHZh4SvPrinSvLicPrin
                 {
-                    Item = new FajlInfPokSodFHZh4SvPrinSvLicPrinInLicoFLPrin
+                    Item = new FajlInfPokSodFHZh4SvPrinSvLicPrinInLico
                     {
-                        FIO = Convert(rabOPfl.PersonName),
-                        OsnDoverFL = rabOPfl.Authority,
-                        InyeSved = rabOPfl.OtherInformation
+                        Item = new FajlInfPokSodFHZh4SvPrinSvLicPrinInLicoFLPrin
+                        {
+                            FIO = Convert(rabOPfl.PersonName),
+                            OsnDoverFL = rabOPfl.Authority,
+                            InyeSved = rabOPfl.OtherInformation
+                        }
                     }
                 };
             }
@@ -512,7 +518,7 @@ namespace Jalmevo.Client.Api.Converters
                 InvoiceNumber = obj.NomSchFInfPr,
                 OperationType = obj.VidOperacii,
                 NameOfPrimaryDocument = obj.NaimDokOprPr,
-                InformationAboutAcceptance = new InformationAboutAcceptance
+                InformationAboutAcceptance = new Entity.Knd1115126.InformationAboutAcceptance
                 {
                     ContentsOfOperation = obj.SvPrin.SodOper,
                     Date = obj.SvPrin.DataPrin.GetDateFromString(),

@@ -232,7 +232,7 @@ namespace Jalmevo.Client.Api.Converters
                 var adresxml = addressData.Item as AdrRFTip;
                 adres = new AddressData
                 {
-                    RussianAddress = 
+                    RussianAddress = new RussianAddress
                     {
                         City = adresxml.Gorod,
                         House = adresxml.Dom,
@@ -251,7 +251,7 @@ namespace Jalmevo.Client.Api.Converters
                 var adresxml = addressData.Item as AdrInfTip;
                 adres = new AddressData
                 {
-                    ForeignAddress =
+                    ForeignAddress = new ForeignAddress
                     {
                         Address = adresxml.AdrTekst,
                         CountryCode = adresxml.KodStr

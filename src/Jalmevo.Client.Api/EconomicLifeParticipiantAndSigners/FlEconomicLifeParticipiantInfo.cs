@@ -2,7 +2,7 @@ using Jalmevo.Client.Api.Validation;
 using Jalmevo.Client.Api.Converters;
 using System.Runtime.InteropServices;
 
-namespace Jalmevo.Client.Api
+namespace Jalmevo.Client.Api.Entity.ParticipiantInfo
 {
     [ClassInterface(ClassInterfaceType.AutoDual)]
     public class FlEconomicLifeParticipiantInfo : EconomicLifeParticipiantInfo

@@ -7,6 +7,14 @@ using Jalmevo.TTC.Container.Interfaces;
 namespace Jalmevo.Client.Api.Entity
 {
     /// <summary>
+    /// Формирует список подписей документа для контейнера
+    /// </summary>
+    internal interface ISignProcessor
+    {
+        IList<IFileData> Sign(IContainerDocument containerDocument, IDocument document);
+    }
+
+    /// <summary>
     /// Логика формирования списка подписей документа для контейнера
     /// </summary>
     internal class UseSpecifiedSignatureProcessor : ISignProcessor

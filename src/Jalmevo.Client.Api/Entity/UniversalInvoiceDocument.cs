@@ -280,10 +280,10 @@ namespace Jalmevo.Client.Api.Entity
         }
 
         [Required("\"Сведения о продавце (строки 2, 2а, 2б счета-фактуры)\"")]
-        public List<EconomicLifeParticipiantInfo> Sellers { get; set; }
+        public List<Knd1115131.EconomicLifeParticipiantInfo> Sellers { get; set; }
 
         [Required("\"Сведения о покупателе (строки 2, 2а, 2б счета-фактуры)\"")]
-        public List<EconomicLifeParticipiantInfo> Buyers { get; set; }
+        public List<Knd1115131.EconomicLifeParticipiantInfo> Buyers { get; set; }
 
         public List<Product> Products { get; private set; }
 
@@ -343,9 +343,9 @@ namespace Jalmevo.Client.Api.Entity
             }
         }
 
-        public List<EconomicLifeParticipianShipmentInfo> Consignors { get; internal set; }
+        public List<Knd1115131.EconomicLifeParticipianShipmentInfo> Consignors { get; internal set; }
 
-        public List<EconomicLifeParticipiantInfo> Consignees { get; internal set; }
+        public List<Knd1115131.EconomicLifeParticipiantInfo> Consignees { get; internal set; }
 
         public List<PaymentAndAccountDocument> PaymentAndAccountDocuments { get; internal set; }
 

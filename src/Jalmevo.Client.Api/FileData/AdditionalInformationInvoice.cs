@@ -3,7 +3,7 @@ using Jalmevo.Client.Api.Validation;
 using System.Runtime.InteropServices;
 using Jalmevo.Client.Api.COM;
 
-namespace Jalmevo.Client.Api
+namespace Jalmevo.Client.Api.Entity
 {
     [ClassInterface(ClassInterfaceType.AutoDual)]
     [ComDefaultInterface(typeof(IComAdditionalInformationInvoice))]

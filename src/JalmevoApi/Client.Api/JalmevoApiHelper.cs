@@ -136,7 +136,7 @@ namespace Jalmevo.Client.Api
         byte[] IJalmevoApiHelper.DecryptMessageWithRSA(byte[] certificateBody, byte[] message)
         {
             var provider = GetRsaCryptoProviderForCertificate(certificateBody);
-            return provider.Decrypt(message, false);
+            return provider.Decrypt(message, RSAEncryptionPadding.Pkcs1);
         }
 
         /// <summary>
@@ -144,11 +144,11 @@ namespace Jalmevo.Client.Api
         /// </summary>
         /// <param name="certificateBody">Тело сертификата</param>
         /// <returns>Провайдер</returns>
-        private static RSACryptoServiceProvider GetRsaCryptoProviderForCertificate(byte[] certificateBody)
+        private static RSA GetRsaCryptoProviderForCertificate(byte[] certificateBody)
         {
             var cert = new X509Certificate2(certificateBody);
 
-            RSACryptoServiceProvider rsaCryptoProvider;
+            RSA rsaCryptoProvider;
 
             using (var store = new X509Store(StoreName.My, StoreLocation.CurrentUser))
             {
@@ -165,7 +165,7 @@ namespace Jalmevo.Client.Api
                     ThrowRSACertificateNotFoundEception();
                 }
 
-                rsaCryptoProvider = certDetailed.PrivateKey as RSACryptoServiceProvider;
+                rsaCryptoProvider = certDetailed.GetRSAPrivateKey();
 
                 if (rsaCryptoProvider == null)
                 {

@@ -1,6 +1,3 @@
-using Jalmevo.Client.Api.Webservice.DocFlowAdaptor;
-using Jalmevo.Client.Api.Webservice.Factories;
-
 namespace Jalmevo.Client.Api
 {
     internal class JalmevoApiSettings

@@ -11,6 +11,8 @@ using AdrInfTip = Jalmevo.Client.Api.Document.DocumentByFormat1115131.AdrInfTip;
 using AdrRFTip = Jalmevo.Client.Api.Document.DocumentByFormat1115131.AdrRFTip;
 using AdresTip = Jalmevo.Client.Api.Document.DocumentByFormat1115131.AdresTip;
 using ContactData = Jalmevo.Client.Api.Entity.ContactData;
+using EconomicLifeParticipianShipmentInfo = Jalmevo.Client.Api.Entity.Knd1115131.EconomicLifeParticipianShipmentInfo;
+using EconomicLifeParticipiantInfo = Jalmevo.Client.Api.Entity.Knd1115131.EconomicLifeParticipiantInfo;
 
 namespace Jalmevo.Client.Api.Converters;
 

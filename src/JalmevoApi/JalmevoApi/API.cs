@@ -190,7 +190,7 @@ namespace Jalmevo.Client.Api
 		/// <param name="edxClientId">Идентификатор клиента ЭДО</param>
 		/// <param name="errorHandler">Обработчик ошибок ApiClient-а</param>
 		/// <param name="apiUserSettings">Настройки приложения для работы API</param>
-		internal JalmevoApi(string serviceUrl, bool useDefaultProxy, string vendorIdentifier, string authCertificateThumbrpint, string certificatePin, string cryptoCloudServiceLogin, string cryptoCloudServicePassword, byte[] trustedCertificateBody, string edxClientId, IJalmevoApiErrorHandler errorHandler, JalmevoApiUserSettings apiUserSettings = null)
+		internal JalmevoApi(string serviceUrl, bool useDefaultProxy, string vendorIdentifier, string authCertificateThumbrpint, string certificatePin = null, string cryptoCloudServiceLogin = null, string cryptoCloudServicePassword = null, byte[] trustedCertificateBody = null, string edxClientId = null, IJalmevoApiErrorHandler errorHandler = null, JalmevoApiUserSettings apiUserSettings = null)
 			: this(serviceUrl, useDefaultProxy, vendorIdentifier, edxClientId, errorHandler, apiUserSettings)
 		{
 			var logString = _logger.IsDebugEnabled

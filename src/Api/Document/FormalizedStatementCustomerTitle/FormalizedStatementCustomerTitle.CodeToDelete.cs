@@ -107,7 +107,7 @@ namespace Jalmevo.Client.Api.Document.FormalizedStatementCustomerTitle
 
         public byte[] Image
         {
-            get { return Extensions.SerializeToXmlBytes(this); }
+            get { return Utils.Extensions.SerializeToXmlBytes(this); }
         }
 
         public Encoding Encoding

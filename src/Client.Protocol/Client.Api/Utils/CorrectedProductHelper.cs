@@ -52,7 +52,7 @@ namespace Jalmevo.Client.Api.Utils
 			                  		// Стоимость товаров, выполненные работ с учетом налога либо стоимость приобретаемых на сторону п
 			                  		// сумму налога)
 			                  		ProductPriceAfterTax =
-			                  			new PriceType
+			                  			new Document.CorrectiveInvoice.PriceType
 			                  				{
 			                  					PriceBeforeChange =
 			                  						GenericConverter.FromString<decimal>(product.TotalAmountIncludingTaxes.InitialValue).
@@ -107,7 +107,7 @@ namespace Jalmevo.Client.Api.Utils
 			if (product.TotalAmountExcludingTaxes != null)
 			{
 				// Стоимость товаров, выполнсенных работ, оказанных усуг без налога (по данным продавца)
-				productInfo.GrossPrice = new PriceType
+				productInfo.GrossPrice = new Document.CorrectiveInvoice.PriceType
 				                         	{
 				                         		PriceBeforeChange =
 				                         			GenericConverter.FromString<decimal>(product.TotalAmountExcludingTaxes.InitialValue)
@@ -200,12 +200,12 @@ namespace Jalmevo.Client.Api.Utils
 				if (initial > correctedValue)
 				{
 					change.ItemElementName = ItemChoiceType.СумУм;
-					change.Item = GenericConverter.FromString<decimal>(comCorrectedItem.TotalDecrease).GetValueOrDefault();
+					change.Item = initial - correctedValue;
 				}
 				else
 				{
 					change.ItemElementName = ItemChoiceType.СумУвел;
-					change.Item = GenericConverter.FromString<decimal>(comCorrectedItem.TotalIncrease).GetValueOrDefault();
+					change.Item = correctedValue - initial;
 				}
 			}
 

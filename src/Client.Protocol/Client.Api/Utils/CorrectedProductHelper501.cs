@@ -54,7 +54,7 @@ namespace Jalmevo.Client.Api.Utils
 			                  		// Стоимость товаров, выполненные работ с учетом налога либо стоимость приобретаемых на сторону п
 			                  		// сумму налога)
 			                  		ProductPriceAfterTax =
-			                  			new PriceType
+			                  			new Document.CorrectiveInvoice_5_01.PriceType
 			                  				{
 			                  					PriceBeforeChange =
 			                  						GenericConverter.FromString<decimal>(product.TotalAmountIncludingTaxes.InitialValue).
@@ -106,7 +106,7 @@ namespace Jalmevo.Client.Api.Utils
 			if (product.TotalAmountExcludingTaxes != null)
 			{
 				// Стоимость товаров, выполнсенных работ, оказанных усуг без налога (по данным продавца)
-				productInfo.GrossPrice = new PriceType
+				productInfo.GrossPrice = new Document.CorrectiveInvoice_5_01.PriceType
 				                         	{
 				                         		PriceBeforeChange =
 				                         			GenericConverter.FromString<decimal>(product.TotalAmountExcludingTaxes.InitialValue)

@@ -13,7 +13,7 @@ namespace Jalmevo.Client.Api.Utils
 			Encryptor encryptor = null;
 			try
 			{
-				encryptor = (Encryptor)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("CF00C50D-F95A-46F9-9986-F45E38A9B1B1")));
+				encryptor = (Encryptor)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("CF00C50D-F95A-46F9-9986-F45E38A9B1B1")) ?? typeof(EncryptorClass));
 			}
 			catch(Exception e)
 			{

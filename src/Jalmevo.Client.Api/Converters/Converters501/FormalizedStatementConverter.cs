@@ -56,6 +56,7 @@ namespace Jalmevo.Client.Api.Converters.Converters501
                 }
 
                 vendor.Inn = idSv.SvFL.INNFL;
+                vendor.LegalForm = LegalFormType.Ip;
             }
 
             if (idSv.SvUL != null)
@@ -191,7 +192,7 @@ namespace Jalmevo.Client.Api.Converters.Converters501
                 Date = ConverterUtils.GetDateFromString(fileDoc.DataDok),
                 StatementDate = ConverterUtils.GetDateFromString(fileDoc.SvAktI.DataAkt),
                 DocumentFileIdentifier = document.IdFail,
-                DocumentTime = fileDoc.DataDok,               
+                DocumentTime = fileDoc.VremDok,               
                 FirstDocumentNumber = "Акт о выполнении работ (оказании услуг)",               
                 Number = fileDoc.SvAktI.NomAkt,               
                 ProgramVersion = document.VersProg,               

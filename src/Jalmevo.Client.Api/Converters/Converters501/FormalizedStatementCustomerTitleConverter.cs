@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Jalmevo.Client.Api.Document.FormalizedStatementCustomerTitle_5_01;
 using Jalmevo.Client.Api.Entity;
-using TISystems.TTC.DocFlow.BE.DocumentAction;
+using RalleTro.TTC.DocFlow.BE.DocumentAction;
 
 using IndividualEntrepreneurSigner = Jalmevo.Client.Api.Entity.IndividualEntrepreneurSigner;
 using JuristicPersonSigner = Jalmevo.Client.Api.Entity.JuristicPersonSigner;

@@ -11,7 +11,7 @@ using System.Runtime.InteropServices;
 using Jalmevo.Client.Api.Utils;
 using Jalmevo.Client.Api.Entity.Staff;
 
-namespace Jalmevo.Client.Api
+namespace Jalmevo.Client.Api.Entity
 {
     [ClassInterface(ClassInterfaceType.None)]
     [ComDefaultInterface(typeof(IComFormalizedTradingDocument))]

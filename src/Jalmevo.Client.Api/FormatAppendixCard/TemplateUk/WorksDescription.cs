@@ -5,7 +5,7 @@ using Jalmevo.Client.Api.COM;
 using Jalmevo.Client.Api.Validation;
 using Jalmevo.Client.Api.Converters;
 
-namespace Jalmevo.Client.Api
+namespace Jalmevo.Client.Api.Entity
 {
     [ClassInterface(ClassInterfaceType.AutoDual)]
     [ComDefaultInterface(typeof(IComWorksDescription))]

@@ -4,7 +4,7 @@ namespace Jalmevo.Client.Api.Converters.EDI
     using System.Xml.Serialization;
 
     using Jalmevo.Client.Api.Entity;
-    using TISystems.TTC.DocFlow.BE.DocumentAction;
+    using RalleTro.TTC.DocFlow.BE.DocumentAction;
 
     /// <summary>
     ///     Конвертер титула клиента EDI

@@ -101,6 +101,12 @@ namespace Jalmevo.Client.Api.Entity.Knd1115131
         [ValidateDecimalFractionDigits(2, PropertyName = "\"Стоимость товаров (работ, услуг), имущественных прав, всего с учетом налога\"")]
         public decimal? TotalAmountIncludingTaxes { get; set; }
 
+        decimal IComProduct.TotalAmountIncludingTaxes
+        {
+            get { return TotalAmountIncludingTaxes.GetValueOrDefault(); }
+            set { TotalAmountIncludingTaxes = value; }
+        }
+
         public bool DefTotalAmountIncludingTaxes { get; set; }
 
         #endregion

@@ -35,7 +35,7 @@ namespace Jalmevo.Client.Api.Entity
 			using (var sw = new StringWriter())
 			{
 				serializer.Serialize(sw, this);
-				return sw.ToString().Replace("\r\n", string.Empty);
+				return sw.ToString().Replace("\r", string.Empty).Replace("\n", string.Empty);
 			}
 		}
 	}

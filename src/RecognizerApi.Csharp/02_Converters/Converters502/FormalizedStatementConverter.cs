@@ -306,6 +306,7 @@ namespace Jalmevo.Client.Api.Converters.Converters502
 						};
 					}
 					vendor.Inn = participant.SvFL.INNFL;
+					vendor.LegalForm = LegalFormType.Ip;
 				}
 				if (participant.SvUL != null)
 				{

@@ -41,4 +41,26 @@ namespace Jalmevo.Client.Api.Entity
             }
         }
     }
+
+    /// <summary>
+    /// Сведения о лице, сдавшем результаты работ (оказавшем услуги)
+    /// </summary>
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsDual)]
+    public interface IWorkOfficialPerson
+    {
+        /// <summary>
+        /// Дата подписания
+        /// </summary>
+        string SignDate { get; set; }
+
+        /// <summary>
+        /// Должностное лицо, уполномоченное формировать электронный документ
+        /// </summary>
+        Person OfficialPerson { get; }
+
+        /// <summary>
+        /// Доверенность
+        /// </summary>
+        Warrant Warrant { get; }
+    }
 }

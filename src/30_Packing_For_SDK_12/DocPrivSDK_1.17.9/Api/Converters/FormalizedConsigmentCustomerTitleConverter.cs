@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Jalmevo.Client.Api.Document.FormalizedConsigmentCustomerTitle;
 using Jalmevo.Client.Api.Entity;
 using Jalmevo.Client.Api.Utils;
-using TISystems.TTC.DocFlow.BE.DocumentAction;
+using RalleTro.TTC.DocFlow.BE.DocumentAction;
 
 namespace Jalmevo.Client.Api.Converters.Converters502
 {

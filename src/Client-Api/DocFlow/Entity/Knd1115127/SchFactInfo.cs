@@ -1,6 +1,4 @@
 using Jalmevo.Client.Api.Entity.Knd1115125;
-using Jalmevo.Client.Api.Entity.Shared;
-using Jalmevo.Client.Api.Entity.Third;
 using Jalmevo.Client.Api.COM;
 using Jalmevo.Client.Api.Validation;
 

@@ -1,5 +1,4 @@
 using Jalmevo.Client.Api.COM;
-using Jalmevo.Client.Api.Entity.Shared;
 using Jalmevo.Client.Api.Validation;
 using System.Runtime.InteropServices;
 

@@ -1,3 +1,6 @@
+using System.Collections.ObjectModel;
+using Jalmevo.Client.Api.Entity.AccountInfo;
+
 namespace Jalmevo.Client.Api.COM.AccountInfo
 {
     public interface IClientData
@@ -10,6 +13,16 @@ namespace Jalmevo.Client.Api.COM.AccountInfo
         /// <summary>
         /// Сведения об учетной записи налогового органа
         /// </summary>
-        ComListWrapper Certificates { get; }
+        ReadOnlyCollection<ICertificate> Certificates { get; }
+
+        /// <summary>
+        /// СведЮЛ	Сведения юридического лица
+        /// </summary>
+        Ul Ul { get; }
+
+        /// <summary>
+        /// СведИП	Сведения о ИП
+        /// </summary>
+        Ip Ip { get; }
     }
 }

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using Jalmevo.Client.Api.COM;
 using Jalmevo.Client.Api.Document.CorrectiveInvoice;
-using Jalmevo.Client.Api.Document.UniversalTransferDocument;
 using Jalmevo.Client.Api.Validation;
 
 namespace Jalmevo.Client.Api.Entity

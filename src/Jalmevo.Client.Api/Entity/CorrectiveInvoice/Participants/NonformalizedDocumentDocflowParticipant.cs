@@ -1,8 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using Jalmevo.Client.Api.COM;
-using Jalmevo.Client.Api.Document.CorrectiveInvoice.AdditionalInformation;
-using Jalmevo.Client.Api.Document.UniversalTransferDocument;
 using Jalmevo.Client.Api.Validation;
 
 namespace Jalmevo.Client.Api.Entity

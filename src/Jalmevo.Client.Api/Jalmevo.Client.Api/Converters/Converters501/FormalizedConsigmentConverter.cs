@@ -401,7 +401,7 @@ namespace Jalmevo.Client.Api.Converters.Converters501
         /// </summary>
         /// <param name="data">Данные участника.</param>
         /// <returns>Сконвертированные данные.</returns>
-        private static FormalizedDocumentDocflowParticipant ConvertDocflowParticipant(ParticipantData data)
+        private static FormalizedDocumentDocflowParticipant ConvertDocflowParticipant(Document.FormalizedConsigment_5_01.ParticipantData data)
         {
             if (data == null)
                 return null;
@@ -455,7 +455,7 @@ namespace Jalmevo.Client.Api.Converters.Converters501
         /// </summary>
         /// <param name="data">Данные участника.</param>
         /// <returns>Сконвертированные данные.</returns>
-        private static FormalizedDocumentDocflowParticipantWithAgreement ConvertDocflowParticipantWithAgreement(ParticipantData data)
+        private static FormalizedDocumentDocflowParticipantWithAgreement ConvertDocflowParticipantWithAgreement(Document.FormalizedConsigment_5_01.ParticipantData data)
         {
             if (data == null)
                 return null;

@@ -24,6 +24,7 @@ namespace Jalmevo.Client.Api.Entity
             Torgs = new List<TorgData>();
             Contracts = new List<ContractData>();
             Products = new List<ProductData>();
+            Transport = new List<TransportData>();
         }
 
         private readonly IParticipant _sender;

@@ -4,6 +4,11 @@ namespace Jalmevo.Client.Api.Entity
 {
     public class PackageData : ComObjectSafety
     {
+        public PackageData()
+        {
+            Product = new PackageGoodsData();
+        }
+
         public string Id { get; set; }
         public string Cod { get; set; }
         public string Name { get; set; }

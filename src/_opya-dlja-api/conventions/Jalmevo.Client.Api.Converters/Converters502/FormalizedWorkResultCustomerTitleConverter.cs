@@ -4,7 +4,7 @@ using System.Linq;
 using Jalmevo.Client.Api.Document.FormalizedWorkResultCustomerTitle;
 using Jalmevo.Client.Api.Entity;
 using Jalmevo.Client.Api.Utils;
-using TISystems.TTC.DocFlow.BE;
+using DocumentAction = RalleTro.TTC.DocFlow.BE.DocumentAction;
 
 namespace Jalmevo.Client.Api.Converters.Converters502
 {
@@ -60,6 +60,7 @@ namespace Jalmevo.Client.Api.Converters.Converters502
             document.VendorTitle.DocumentDateTime =
                 ConverterUtils.GetDateFromString(rawXml.Dokument.SodFHZh3.DataDokPRUIsp);
             document.VendorTitle.Name = rawXml.Dokument.SodFHZh3.NaimDokOprIsp;
+            document.VendorTitle.Number = rawXml.Dokument.SodFHZh3.NomDokPRUIsp;
             document.InformationAbountWorkResultAcceptance = FillInformationAbountWorkResultAcceptance(rawXml);
             document.Date = ConverterUtils.GetDateFromString(rawXml.Dokument.SodFHZh3.RezPrinjal.DataPriem);
         }

@@ -682,7 +682,7 @@ namespace Jalmevo.Client.Api.Converters
                 InvoiceNumber = obj.NomSchFInfPr,
                 OperationType = obj.VidOperacii,
                 NameOfPrimaryDocument = obj.NaimDokOprPr,
-                InformationAboutAcceptance = new InformationAboutAcceptance
+                InformationAboutAcceptance = new Entity.Knd1115132.InformationAboutAcceptance
                 {
                     ContentOfOperationCode = Convert(obj.SvPrin.KodSodOper),
                     ContentsOfOperation = obj.SvPrin.SodOper,

@@ -1,0 +1,34 @@
+using Jalmevo.Client.Api.COM;
+using Jalmevo.Client.Api.Validation;
+
+namespace Jalmevo.Client.Api.Entity
+{
+    /// <summary>
+    /// Адрес: заполняется один из вариантов (адрес в РФ, иностранный адрес, код ГАР/ФИАС или адрес текстом)
+    /// </summary>
+    [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.AutoDual)]
+    public class AddressData : ComObjectSafety
+    {
+        /// <summary>
+        /// Адрес в Российской Федерации
+        /// </summary>
+        public RussianAddress RussianAddress { get; set; }
+
+        /// <summary>
+        /// Адрес за пределами Российской Федерации
+        /// </summary>
+        public ForeignAddress ForeignAddress { get; set; }
+
+        /// <summary>
+        /// Уникальный номер адреса объекта адресации в государственном адресном реестре
+        /// </summary>
+        [RequiredLength(MinLength = 1, MaxLength = 36, PropertyName = "Уникальный номер адреса")]
+        public string UniqueAddressNumber { get; set; }
+
+        /// <summary>
+        /// Адрес текстом
+        /// </summary>
+        [RequiredLength(MinLength = 1, MaxLength = 1000, PropertyName = "Адрес текстом")]
+        public string AddressText { get; set; }
+    }
+}
