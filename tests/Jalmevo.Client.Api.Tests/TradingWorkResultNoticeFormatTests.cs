@@ -341,7 +341,7 @@ namespace Jalmevo.Client.Api.Tests
             return doc;
         }
 
-        private static FormalizedWorkResultDocument NewWorkResult(SignerWithRights signer)
+        internal static FormalizedWorkResultDocument NewWorkResult(SignerWithRights signer)
         {
             var vendor = Ul("ООО Исполнитель", "7701234567", "770101001");
             vendor.AddressData = new AddressData { RussianAddress = new RussianAddress { RegionCode = "77", City = "г. Москва" } };
@@ -402,7 +402,7 @@ namespace Jalmevo.Client.Api.Tests
             return doc;
         }
 
-        private static SignerWithRights JuristicSigner(SignerPersonStatusType status, AreaOfAuthorityType area)
+        internal static SignerWithRights JuristicSigner(SignerPersonStatusType status, AreaOfAuthorityType area)
         {
             return new SignerWithRights
             {
