@@ -27,9 +27,9 @@ namespace Jalmevo.Client.Api
         public JalmevoCryptoApi(string cryptServiceUrl, bool useDefaultProxy, byte[] authCertificateBody, byte[] cryptCertificateBody, string edxClientId)
         {
             _api = new Factory().CreateApi(
-                "https://api-invoice.example/v1.2/", 
+                Environment.GetEnvironmentVariable("JALMEVO_CRYPTO_API_URL") ?? "https://api-invoice.example/v1.2/", 
                 useDefaultProxy, 
-                "VENDOR_ID_PLACEHOLDER",
+                Environment.GetEnvironmentVariable("JALMEVO_CRYPTO_API_VENDOR_ID") ?? "VENDOR_ID_PLACEHOLDER",
                 authCertificateBody,
                 edxClientId,
                 (JalmevoApiUserSettings)null); 

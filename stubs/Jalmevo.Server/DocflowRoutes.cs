@@ -146,7 +146,7 @@ namespace Jalmevo.Server
         private static string GetList(ServerState state, IQueryCollection query)
         {
             string status = query["status"], direction = query["direction"], department = query["departmentId"], date = query["date"];
-            var after = string.IsNullOrEmpty(date) ? DateTime.MinValue : DateTime.Parse(date, CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind).ToLocalTime();
+            var after = string.IsNullOrEmpty(date) ? DateTime.MinValue : DateTime.Parse(date, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
             var withDocuments = string.Equals(query["includeTransportInfo"], "true", StringComparison.OrdinalIgnoreCase);
 
             lock (state)
@@ -155,7 +155,8 @@ namespace Jalmevo.Server
                     .Where(d => string.IsNullOrEmpty(status) || d.Status == status)
                     .Where(d => string.IsNullOrEmpty(direction) || d.Direction == direction)
                     .Where(d => string.IsNullOrEmpty(department) || d.DepartmentId.ToString() == department)
-                    .Where(d => d.Changed > after)
+                    // to the millisecond, as the list reports the time of the last record that the SDK asks from next
+                    .Where(d => d.Changed.AddTicks(-(d.Changed.Ticks % TimeSpan.TicksPerMillisecond)) > after)
                     .OrderBy(d => d.Changed)
                     .ToList();
 

@@ -114,6 +114,11 @@ namespace Jalmevo.Server
         public string ErrorDescription { get; set; }
 
         /// <summary>
+        /// The status the docflow had when a cancellation was offered; rejecting the offer brings it back.
+        /// </summary>
+        public string StatusBeforeCancellationOffer { get; set; }
+
+        /// <summary>
         /// The actions taken on the docflow, oldest first: the action's name, its comment or the parameters it carried.
         /// </summary>
         public List<KeyValuePair<string, string>> History { get; } = new List<KeyValuePair<string, string>>();

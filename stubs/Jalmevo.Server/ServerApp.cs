@@ -39,6 +39,12 @@ namespace Jalmevo.Server
 
             LoginRoutes.Map(app, state);
             DocflowRoutes.Map(app, state);
+            ActionRoutes.Map(app, state);
+            ContactRoutes.Map(app, state);
+            CertificateRoutes.Map(app, state);
+            AccountRoutes.Map(app, state);
+            TaskRoutes.Map(app, state);
+            AutoSendReceiveRoutes.Map(app, state);
             return app;
         }
 

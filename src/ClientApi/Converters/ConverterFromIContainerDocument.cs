@@ -395,5 +395,40 @@ namespace Jalmevo.Client.Api.Converters
 
             return target;
         }
+
+        public static IDocument ConvertToEdi(IContainerDocument document)
+        {
+            var xml = Jalmevo.Client.Api.Document.DocumentSerializer.DefaultEncoding.GetString(document.MainImage.Image);
+            IDocument target;
+            switch (document.Card.GetDocumentTypeName())
+            {
+                case Container.DefinitionTypeName.Pricat:
+                    var pricat = new PricatDocument();
+                    pricat.ImportFromXmlString(xml);
+                    target = pricat;
+                    break;
+                case Container.DefinitionTypeName.Orders:
+                    var orders = new OrdersDocument();
+                    orders.ImportFromXmlString(xml);
+                    target = orders;
+                    break;
+                case Container.DefinitionTypeName.Ordrsp:
+                    var ordrsp = new OrdrspDocument();
+                    ordrsp.ImportFromXmlString(xml);
+                    target = ordrsp;
+                    break;
+                default:
+                    var desadv = new DesadvDocument();
+                    desadv.ImportFromXmlString(xml);
+                    target = desadv;
+                    break;
+            }
+            target.ExternalIdentifier = document.ExternalIdentifier;
+            target.InternalIdentifier = document.InternalId.HasValue ? document.InternalId.ToString() : null;
+            Container.Description description = document.Card.Description ?? new Container.Description();
+            target.Comment = description.Comment;
+            target.Subject = description.Title;
+            return target;
+        }
     }
 }

@@ -508,4 +508,17 @@ internal static class ConverterFromIDocument
             CancellationOfferConverter.Convert(document));
         return CreateContainerDocument(document, image, document.DataImage, document.FileIdentifier);
     }
+
+    /// <summary>
+    /// EDI-документ (PRICAT, ORDERS, ORDRSP, DESADV): основной файл - XML самого документа
+    /// </summary>
+    public static TTC.Container.Interfaces.IContainerDocument ConvertFromEdi(IDocument document)
+    {
+        var xml = document is PricatDocument ? ((PricatDocument)document).ExportToXmlString()
+            : document is OrdersDocument ? ((OrdersDocument)document).ExportToXmlString()
+            : document is OrdrspDocument ? ((OrdrspDocument)document).ExportToXmlString()
+            : ((DesadvDocument)document).ExportToXmlString();
+        return CreateContainerDocument(document, DocumentSerializer.DefaultEncoding.GetBytes(xml), null,
+            String.Format("{0}_{1}", document.Type.ToString().ToUpperInvariant(), Guid.NewGuid()));
+    }
 }

@@ -472,7 +472,7 @@ namespace Jalmevo.Client.Api
 				if (department == null) throw new ArgumentNullException("department");
 
 				const string queryParameterTemplate = "API/SendTask?type={0}&docflowId={1}&departmentId={2}&employeeId={3}&comment={4}";
-				var url = string.Format(_settings.ServiceUrl + queryParameterTemplate, requestType, docflowId, department.Id, employee?.Id.ToString(), comment);
+				var url = string.Format(_settings.ServiceUrl + queryParameterTemplate, requestType, docflowId, department.Id, employee?.Id.ToString(), Uri.EscapeDataString(comment ?? string.Empty));
 				var taskIdBytes = PerformServiceActionWithAutoLogin(
 					() => _clientWrapper.DownloadData(url)
 				);
@@ -1368,7 +1368,7 @@ namespace Jalmevo.Client.Api
 				if (string.IsNullOrWhiteSpace(docflowId))
 					throw new ArgumentNullException("docflowId", "Идентификатор документооборота не может быть пустым.");
 
-				string query = String.Format("{0}API/Reject?docflowId={1}&comment={2}", _settings.ServiceUrl, docflowId, comment ?? string.Empty);
+				string query = String.Format("{0}API/Reject?docflowId={1}&comment={2}", _settings.ServiceUrl, docflowId, Uri.EscapeDataString(comment ?? string.Empty));
 
 				PerformServiceActionWithAutoLogin(
 					() => _clientWrapper.DownloadData(query)
@@ -1391,7 +1391,7 @@ namespace Jalmevo.Client.Api
 				if (string.IsNullOrWhiteSpace(comment))
 					throw new ArgumentNullException("comment", "Причина аннулирования не может быть пустой.");
 
-				var url = string.Format("{0}API/OfferCancellation?docflowId={1}&comment={2}", _settings.ServiceUrl, docflowId, comment);
+				var url = string.Format("{0}API/OfferCancellation?docflowId={1}&comment={2}", _settings.ServiceUrl, docflowId, Uri.EscapeDataString(comment));
 
 				PerformServiceActionWithAutoLogin(
 					() => _clientWrapper.DownloadData(url)
@@ -1475,7 +1475,7 @@ namespace Jalmevo.Client.Api
 				if (string.IsNullOrWhiteSpace(comment))
 					throw new ArgumentNullException("comment", "Причина отказа от предложения об аннулировании не может быть пустой.");
 
-				var url = string.Format("{0}API/RejectCancellationOffer?docflowId={1}&comment={2}", _settings.ServiceUrl, docflowId, comment);
+				var url = string.Format("{0}API/RejectCancellationOffer?docflowId={1}&comment={2}", _settings.ServiceUrl, docflowId, Uri.EscapeDataString(comment));
 
 				PerformServiceActionWithAutoLogin(
 					() => _clientWrapper.DownloadData(url)
@@ -1698,7 +1698,7 @@ namespace Jalmevo.Client.Api
 				if (taskId == Guid.Empty) throw new ArgumentNullException("taskId");
 
 				const string queryParameterTemplate = "API/AcceptTask?taskId={0}&comment={1}";
-				string url = string.Format(_settings.ServiceUrl + queryParameterTemplate, taskId, comment);
+				string url = string.Format(_settings.ServiceUrl + queryParameterTemplate, taskId, Uri.EscapeDataString(comment ?? string.Empty));
 				PerformServiceActionWithAutoLogin(
 					() => _clientWrapper.DownloadData(url)
 				);
@@ -1718,7 +1718,7 @@ namespace Jalmevo.Client.Api
 				if (taskId == Guid.Empty) throw new ArgumentNullException("taskId");
 
 				const string queryParameterTemplate = "API/RejectTask?taskId={0}&comment={1}";
-				string url = string.Format(_settings.ServiceUrl + queryParameterTemplate, taskId, comment);
+				string url = string.Format(_settings.ServiceUrl + queryParameterTemplate, taskId, Uri.EscapeDataString(comment ?? string.Empty));
 				PerformServiceActionWithAutoLogin(
 					() => _clientWrapper.DownloadData(url)
 				);
@@ -1740,7 +1740,7 @@ namespace Jalmevo.Client.Api
 				if (department == null) throw new ArgumentNullException("department");
 
 				const string queryParameterTemplate = "API/MoveDocument?docflowId={0}&departmentId={1}&comment={2}";
-				string url = string.Format(_settings.ServiceUrl + queryParameterTemplate, docflowId, department.Id, comment);
+				string url = string.Format(_settings.ServiceUrl + queryParameterTemplate, docflowId, department.Id, Uri.EscapeDataString(comment ?? string.Empty));
 				PerformServiceActionWithAutoLogin(
 					() => _clientWrapper.DownloadData(url)
 				);

@@ -97,6 +97,12 @@ namespace Jalmevo.Client.Api.Converters
                 case DocumentType.CancellationOffer:
                     result = ConverterFromIDocument.ConvertToCancellationOffer(document as CancellationOfferDocument);
                     break;
+                case DocumentType.Pricat:
+                case DocumentType.Orders:
+                case DocumentType.Ordrsp:
+                case DocumentType.Desadv:
+                    result = ConverterFromIDocument.ConvertFromEdi(document);
+                    break;
                 default:
                     result = ConverterFromIDocument.ConvertFromNonformalized(document as NonformalizedDocument);
                     break;
@@ -191,6 +197,12 @@ namespace Jalmevo.Client.Api.Converters
                     break;
                 case DefinitionTypeName.CancellationOfferCustomer:
                     result = ConverterFromIContainerDocument.ConvertToCancellationOffer(document);
+                    break;
+                case DefinitionTypeName.Pricat:
+                case DefinitionTypeName.Orders:
+                case DefinitionTypeName.Ordrsp:
+                case DefinitionTypeName.Desadv:
+                    result = ConverterFromIContainerDocument.ConvertToEdi(document);
                     break;
                 default:
                     result = ConverterFromIContainerDocument.ConvertToNonformalized(document);
