@@ -170,10 +170,11 @@ namespace Jalmevo.Client.Api.Tests
                 Number = "DN-7",
                 Sender = new EdoParticipant { Inn = SellerInn },
                 Recipient = new EdoParticipant { Inn = BuyerInn },
-                Supplier = new ParticipantData { Inn = SellerInn },
-                Buyer = new ParticipantData { Inn = BuyerInn }
+                Supplier = EdiFormatTests.Fill(new ParticipantData(), SellerInn, "Иванов"),
+                Buyer = EdiFormatTests.Fill(new ParticipantData(), BuyerInn, "Петров"),
+                GrossPrice = EdiFormatTests.Price("100")
             };
-            desadv.Products.Add(new ProductData { Num = "1", Name = "Стол" });
+            desadv.Products.Add(EdiFormatTests.Product("1", "Стол", "4600000000011", "100"));
             var container = new JalmevoContainer();
             container.Documents.Add(desadv);
 

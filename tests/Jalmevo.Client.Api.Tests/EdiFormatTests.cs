@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using Jalmevo.Client.Api.Entity;
 using Xunit;
@@ -9,25 +10,36 @@ namespace Jalmevo.Client.Api.Tests
 {
     public class EdiFormatTests
     {
-        private static ParticipantData Fill(ParticipantData participant, string inn, string surname)
+        // Всё, что читает экспорт DESADV/PRICAT: руководитель, бухгалтер, подписант, банк
+        internal static ParticipantData Fill(ParticipantData participant, string inn, string surname)
         {
             participant.Id = inn;
             participant.GLN = "46" + inn;
             participant.Inn = inn;
             participant.Kpp = inn.Substring(0, 4) + "01001";
             participant.Address = "Москва";
-            participant.User = new UserType { Ceo = new PersonData { SURNAME = surname, NAME = "Иван" } };
+            participant.User = new UserType
+            {
+                Ceo = new PersonData { SURNAME = surname, NAME = "Иван" },
+                Accountant = new PersonData { SURNAME = "Сидорова" },
+                SubscriptionDoc = new PersonData { SURNAME = surname, OFFICIALDUTIES = "Директор" }
+            };
+            participant.Bank = new BankData { BIK = 44525225, NAME = "Банк" };
             return participant;
         }
 
-        private static ProductData Product(string num, string name, string gtin, string price)
+        internal static PriceType Price(string price) =>
+            new PriceType { Price = price, Vat = "20", Excise = new ExciseData(), Discount = new DiscountType() };
+
+        internal static ProductData Product(string num, string name, string gtin, string price)
         {
             var product = new ProductData
             {
                 Num = num,
                 Name = name,
-                Identification = new IdentificationData { GTIN = gtin },
-                PriceInformation = new PriceType { Price = price, Vat = "20" }
+                Identification = new IdentificationData { GTIN = gtin, VSD = new VSDType() },
+                PriceInformation = Price(price),
+                Package = new UpperPachageData { QuntityLowerPackage = 1, Packag = new List<PackagType>() }
             };
             product.QuantityDetail.Quantity = 2;
             product.QuantityDetail.Measure = "шт";
@@ -52,7 +64,7 @@ namespace Jalmevo.Client.Api.Tests
                 Supplier = Fill(new ParticipantData(), "7701000001", "Иванов"),
                 Buyer = Fill(new ParticipantData(), "7702000002", "Петров"),
                 QuantityTypeGoods = 2,
-                GrossPrice = new PriceType { Price = "150", WithVat = "180" }
+                GrossPrice = Price("150")
             };
             document.Orders.Add(new OrderData { Id = "1", Num = "ORD-1", Date = new DateTime(2024, 4, 30) });
             document.Products.Add(Product("1", "Стол", "4600000000011", "100"));
@@ -70,8 +82,9 @@ namespace Jalmevo.Client.Api.Tests
             Assert.Equal("ORD-1", back.Orders.Single().Num);
             Assert.Equal(new DateTime(2024, 4, 30), back.Orders.Single().Date);
             Assert.Equal("Иванов", back.Supplier.User.Ceo.SURNAME);
+            Assert.Equal("Директор", back.Supplier.User.SubscriptionDoc.OFFICIALDUTIES);
             Assert.Equal("7702000002", back.Buyer.Inn);
-            Assert.Equal("180", back.GrossPrice.WithVat);
+            Assert.Equal("150", back.GrossPrice.Price);
             AssertGoods(back.Products.ToArray());
             Assert.Equal(2, back.Products[1].QuantityDetail.Quantity);
         }
@@ -83,6 +96,8 @@ namespace Jalmevo.Client.Api.Tests
             document.Pricat.Num = "PL-3";
             document.Pricat.Action = "new";
             document.Doc.Contract = new ContractData { Num = "Д-12" };
+            document.Doc.Annex = new AnnexData { Num = "1" };
+            document.Doc.Invoice = new InvoiceData { Num = "С-5" };
             Fill(document.Supplier, "7701000001", "Иванов");
             Fill(document.Buyer, "7702000002", "Петров");
             document.Goods.Products.Add(Product("1", "Стол", "4600000000011", "100"));

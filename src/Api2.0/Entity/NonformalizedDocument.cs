@@ -69,7 +69,6 @@ namespace Jalmevo.Client.Api.Entity
 		/// <summary>
 		/// Номер документа (параметр карточки "Номер")
 		/// </summary>
-		[RequiredLength(MinLength = 1, MaxLength = 1000, PropertyName = "Номер документа")]
 		public string Number { get; set; }
 
 		/// <summary>
@@ -80,13 +79,11 @@ namespace Jalmevo.Client.Api.Entity
 		/// <summary>
 		/// Получатель документа
 		/// </summary>
-		[Required("\"Данные получателя документа\"")]
 		public ParticipantWithAgreement Recipient { get; set; }
 
 		/// <summary>
 		/// Отправитель документа
 		/// </summary>
-		[Required("\"Данные отправителя документа\"")]
 		public Participant Sender { get; set; }
 
 		IParticipant IDocument.Sender
@@ -102,7 +99,6 @@ namespace Jalmevo.Client.Api.Entity
 		/// <summary>
 		/// Вложение: файл документа (основной образ в контейнере)
 		/// </summary>
-		[Required("\"Вложение\"")]
 		public FileData Attachment { get; set; }
 
 		/// <summary>
@@ -203,11 +199,7 @@ namespace Jalmevo.Client.Api.Entity
 		/// <param name="errors">Массив ошибок, если метод вернул false.</param>
 		public bool Validate(out string[] errors)
 		{
-			var errorList = new List<string>();
-			if (Attachment != null && (Attachment.Image == null || Attachment.Image.Length == 0))
-				errorList.Add("Attachment: Вложение не содержит данных");
-			errorList.AddRange(PropertyValidator.Validate(this));
-			errors = errorList.ToArray();
+			errors = PropertyValidator.Validate(this).ToArray();
 			return !errors.Any();
 		}
 	}

@@ -1,6 +1,5 @@
 using System.Runtime.InteropServices;
 using Jalmevo.Client.Api.COM;
-using Jalmevo.Client.Api.Validation;
 
 namespace Jalmevo.Client.Api.Entity
 {
@@ -18,7 +17,6 @@ namespace Jalmevo.Client.Api.Entity
         /// <summary>
         /// Наименование организации
         /// </summary>
-        [RequiredLength(MinLength = 1, MaxLength = 1000, PropertyName = "Наименование организации")]
         public string Organization { get; set; }
 
         /// <summary>

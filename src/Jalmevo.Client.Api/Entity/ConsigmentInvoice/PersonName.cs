@@ -1,7 +1,6 @@
 using System.Linq;
 using System.Runtime.InteropServices;
 using Jalmevo.Client.Api.COM;
-using Jalmevo.Client.Api.Validation;
 
 namespace Jalmevo.Client.Api.Entity
 {
@@ -14,19 +13,16 @@ namespace Jalmevo.Client.Api.Entity
         /// <summary>
         /// Фамилия
         /// </summary>
-        [RequiredLength(MinLength = 1, MaxLength = 60, PropertyName = "Фамилия")]
         public string LastName { get; set; }
 
         /// <summary>
         /// Имя
         /// </summary>
-        [RequiredLength(MinLength = 1, MaxLength = 60, PropertyName = "Имя")]
         public string FirstName { get; set; }
 
         /// <summary>
         /// Отчество
         /// </summary>
-        [RequiredLength(MinLength = 1, MaxLength = 60, PropertyName = "Отчество")]
         public string MiddleName { get; set; }
 
         /// <summary>

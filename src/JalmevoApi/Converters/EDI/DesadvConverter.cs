@@ -34,7 +34,7 @@ namespace Jalmevo.Client.Api.Converters.EDI
                            GOODS = new DESADVGOODS
                                        {
                                            QUANTITYTYPEGOODS = document.QuantityTypeGoods,
-                                           GROSSPRICE = document.GrossPrice == null ? null : new DESADVGOODSGROSSPRICE
+                                           GROSSPRICE = new DESADVGOODSGROSSPRICE
                                                             {
                                                                 PRICE = document.GrossPrice.Price,
                                                                 WITHVAT = document.GrossPrice.WithVat,
@@ -42,12 +42,12 @@ namespace Jalmevo.Client.Api.Converters.EDI
                                                                 COD = document.GrossPrice.Cod,
                                                                 VAT = document.GrossPrice.Vat,
                                                                 AMOUNTVAT = document.GrossPrice.AmountVat,
-                                                                EXCISE = document.GrossPrice.Excise == null ? null : new DESADVGOODSGROSSPRICEEXCISE
+                                                                EXCISE = new DESADVGOODSGROSSPRICEEXCISE
                                                                              {
                                                                                  FEE = document.GrossPrice.Excise.Fee,
                                                                                  PERCENT = document.GrossPrice.Excise.Percent
                                                                              },
-                                                                DISCONT = document.GrossPrice.Discount == null ? null : new DESADVGOODSGROSSPRICEDISCONT
+                                                                DISCONT = new DESADVGOODSGROSSPRICEDISCONT
                                                                               {
                                                                                   DISCONTPRICE = document.GrossPrice.Discount.DiscountPrice,
                                                                                   DISCONWITHVAT = document.GrossPrice.Discount.DiscountWithVat,
@@ -124,16 +124,15 @@ namespace Jalmevo.Client.Api.Converters.EDI
         /// <returns> Задания на отгрузку на представлении СФЕРА </returns>
         public DESADVHEADSUPPLIER ConvertHeadSupplier(DesadvDocument document)
         {
-            if (document.Supplier == null) return null;
             return new DESADVHEADSUPPLIER
                        {
                            ID = document.Supplier.Id,
                            GLN = document.Supplier.GLN,
                            INN = document.Supplier.Inn,
                            KPP = document.Supplier.Kpp,
-                           USER = document.Supplier.User == null ? null : new DESADVHEADSUPPLIERUSER
+                           USER = new DESADVHEADSUPPLIERUSER
                                       {
-                                          CEO = document.Supplier.User.Ceo == null ? null : new DESADVHEADSUPPLIERUSERCEO
+                                          CEO = new DESADVHEADSUPPLIERUSERCEO
                                                     {
                                                         ID = document.Supplier.User.Ceo.ID,
                                                         SURNAME = document.Supplier.User.Ceo.SURNAME,
@@ -142,7 +141,7 @@ namespace Jalmevo.Client.Api.Converters.EDI
                                                         PHONE = document.Supplier.User.Ceo.PHONE,
                                                         EMAIL = document.Supplier.User.Ceo.EMAIL,
                                                     },
-                                          ACCOUNTANT = document.Supplier.User.Accountant == null ? null : new DESADVHEADSUPPLIERUSERACCOUNTANT
+                                          ACCOUNTANT = new DESADVHEADSUPPLIERUSERACCOUNTANT
                                                            {
                                                                ID = document.Supplier.User.Accountant.ID,
                                                                SURNAME = document.Supplier.User.Accountant.SURNAME,
@@ -151,7 +150,7 @@ namespace Jalmevo.Client.Api.Converters.EDI
                                                                PHONE = document.Supplier.User.Accountant.PHONE,
                                                                EMAIL = document.Supplier.User.Accountant.EMAIL,
                                                            },
-                                          SUBSCRIPTIONDOC = document.Supplier.User.SubscriptionDoc == null ? null : new DESADVHEADSUPPLIERUSERSUBSCRIPTIONDOC
+                                          SUBSCRIPTIONDOC = new DESADVHEADSUPPLIERUSERSUBSCRIPTIONDOC
                                                                 {
                                                                     ID = document.Supplier.User.SubscriptionDoc.ID,
                                                                     SURNAME = document.Supplier.User.SubscriptionDoc.SURNAME,
@@ -164,7 +163,7 @@ namespace Jalmevo.Client.Api.Converters.EDI
                                       },
                            SIO = document.Supplier.Sio,
                            ADDRESS = document.Supplier.Address,
-                           BANK = document.Supplier.Bank == null ? null : new DESADVHEADSUPPLIERBANK
+                           BANK = new DESADVHEADSUPPLIERBANK
                                       {
                                           ID = document.Supplier.Bank.ID,
                                           BIK = document.Supplier.Bank.BIK,
@@ -188,16 +187,15 @@ namespace Jalmevo.Client.Api.Converters.EDI
         /// <returns> Задания на отгрузку на представлении СФЕРА </returns>
         public DESADVHEADBUYER ConvertHeadBuyer(DesadvDocument document)
         {
-            if (document.Buyer == null) return null;
             return new DESADVHEADBUYER
                        {
                            ID = document.Buyer.Id,
                            GLN = document.Buyer.GLN,
                            INN = document.Buyer.Inn,
                            KPP = document.Buyer.Kpp,
-                           USER = document.Buyer.User == null ? null : new DESADVHEADBUYERUSER
+                           USER = new DESADVHEADBUYERUSER
                                       {
-                                          CEO = document.Buyer.User.Ceo == null ? null : new DESADVHEADBUYERUSERCEO
+                                          CEO = new DESADVHEADBUYERUSERCEO
                                                     {
                                                         ID = document.Buyer.User.Ceo.ID,
                                                         SURNAME = document.Buyer.User.Ceo.SURNAME,
@@ -206,7 +204,7 @@ namespace Jalmevo.Client.Api.Converters.EDI
                                                         PHONE = document.Buyer.User.Ceo.PHONE,
                                                         EMAIL = document.Buyer.User.Ceo.EMAIL,
                                                     },
-                                          ACCOUNTANT = document.Buyer.User.Accountant == null ? null : new DESADVHEADBUYERUSERACCOUNTANT
+                                          ACCOUNTANT = new DESADVHEADBUYERUSERACCOUNTANT
                                                            {
                                                                ID = document.Buyer.User.Accountant.ID,
                                                                SURNAME = document.Buyer.User.Accountant.SURNAME,
@@ -218,7 +216,7 @@ namespace Jalmevo.Client.Api.Converters.EDI
                                       },
                            SIO = document.Buyer.Sio,
                            ADDRESS = document.Buyer.Address,
-                           BANK = document.Buyer.Bank == null ? null : new DESADVHEADBUYERBANK
+                           BANK = new DESADVHEADBUYERBANK
                                       {
                                           ID = document.Buyer.Bank.ID,
                                           BIK = document.Buyer.Bank.BIK,
@@ -251,7 +249,7 @@ namespace Jalmevo.Client.Api.Converters.EDI
                                                        ID = carData.Id,
                                                        MARK = carData.Mark,
                                                        NUM = carData.Num,
-                                                       PACKAGES = carData.Package == null ? null : new DESADVTRANSPORTCARPACKAGES
+                                                       PACKAGES = new DESADVTRANSPORTCARPACKAGES
                                                                       {
                                                                           QUANTITYTYPEGOODS = carData.Package.QuantityPeGoods,
                                                                           PRODUCT = new DESADVTRANSPORTCARPACKAGESPRODUCT
@@ -265,7 +263,7 @@ namespace Jalmevo.Client.Api.Converters.EDI
                                                                                             CLEANWEIGHT = carData.Package.Product.CleanWeight
                                                                                         }
                                                                       },
-                                                       FIODRIVER = carData.Driver == null ? null : new DESADVTRANSPORTCARFIODRIVER
+                                                       FIODRIVER = new DESADVTRANSPORTCARFIODRIVER
                                                                        {
                                                                            ID = carData.Driver.ID,
                                                                            SURNAME = carData.Driver.SURNAME,
@@ -292,7 +290,7 @@ namespace Jalmevo.Client.Api.Converters.EDI
                                 NAME = item.Name,
                                 DESCRIPTION = item.Description,
                                 PARTNUMBER = item.PartNumber,
-                                QUANTITYDETAILS = item.QuantityDetail == null ? null : new DESADVGOODSPRODUCTQUANTITYDETAILS
+                                QUANTITYDETAILS = new DESADVGOODSPRODUCTQUANTITYDETAILS
                                                       {
                                                           QUANTITY = item.QuantityDetail.Quantity,
                                                           QUANTITYOFCUINTU = item.QuantityDetail.QuantityOfQuintu,
@@ -305,13 +303,13 @@ namespace Jalmevo.Client.Api.Converters.EDI
                                 CUSTOMSTARIFFNUMBER = item.CustomsTariffNumber,
                                 WARRANTY = item.Warranty,
                                 WARRANTYSpecified = item.Warranty != default(System.DateTime),
-                                IDENTIFICATION = item.Identification == null ? null : new DESADVGOODSPRODUCTIDENTIFICATION
+                                IDENTIFICATION = new DESADVGOODSPRODUCTIDENTIFICATION
                                                      {
                                                          GTIN = item.Identification.GTIN,
                                                          TNVED = item.Identification.TNVED,
                                                          EAN = item.Identification.EAN,
                                                          ITF = item.Identification.ITF,
-                                                         VSD = item.Identification.VSD == null ? null : new DESADVGOODSPRODUCTIDENTIFICATIONVSD
+                                                         VSD = new DESADVGOODSPRODUCTIDENTIFICATIONVSD
                                                                    {
                                                                        PRODUCTTYPE = item.Identification.VSD.PRODUCTTYPE,
                                                                        PRODUCT = item.Identification.VSD.Pruduct,
@@ -323,7 +321,7 @@ namespace Jalmevo.Client.Api.Converters.EDI
                                                          SN = item.Identification.SN,
                                                          IDQRCODE = item.Identification.IdQRCODE
                                                      },
-                                PRICEINFORMATION = item.PriceInformation == null ? null : new DESADVGOODSPRODUCTPRICEINFORMATION
+                                PRICEINFORMATION = new DESADVGOODSPRODUCTPRICEINFORMATION
                                                        {
                                                            PRICE = item.PriceInformation.Price,
                                                            WITHVAT = item.PriceInformation.WithVat,
@@ -331,23 +329,23 @@ namespace Jalmevo.Client.Api.Converters.EDI
                                                            COD = item.PriceInformation.Cod,
                                                            VAT = item.PriceInformation.Vat,
                                                            AMOUNTVAT = item.PriceInformation.AmountVat,
-                                                           EXCISE = item.PriceInformation.Excise == null ? null : new DESADVGOODSPRODUCTPRICEINFORMATIONEXCISE
+                                                           EXCISE = new DESADVGOODSPRODUCTPRICEINFORMATIONEXCISE
                                                                         {
                                                                             FEE = item.PriceInformation.Excise.Fee,
                                                                             PERCENT = item.PriceInformation.Excise.Percent
                                                                         },
-                                                           DISCONT = item.PriceInformation.Discount == null ? null : new DESADVGOODSPRODUCTPRICEINFORMATIONDISCONT
+                                                           DISCONT = new DESADVGOODSPRODUCTPRICEINFORMATIONDISCONT
                                                                          {
                                                                              DISCONTPRICE = item.PriceInformation.Discount.DiscountPrice,
                                                                              DISCONWITHVAT = item.PriceInformation.Discount.DiscountWithVat,
                                                                              PERCENT = item.PriceInformation.Discount.Percent
                                                                          }
                                                        },
-                                PACKAGES = item.Package == null ? null : new DESADVGOODSPRODUCTPACKAGES
+                                PACKAGES = new DESADVGOODSPRODUCTPACKAGES
                                                {
                                                    QUANTITYLOWERPACKAGE = item.Package.QuntityLowerPackage,
                                                    QUANTITYLOWERPACKAGESpecified = true,
-                                                   PACKAG = item.Package.Packag?.Select(
+                                                   PACKAG = item.Package.Packag.Select(
                                                        packageData => new DESADVGOODSPRODUCTPACKAGESPACKAG
                                                                           {
                                                                               ID = packageData.Id,
@@ -380,8 +378,8 @@ namespace Jalmevo.Client.Api.Converters.EDI
             document.DateSys = rawXml.DATESYS.GetDateFromString();
             document.TimeSys = EdiConverterUtils.GetTime(rawXml.DATESYS, rawXml.TIMESYS);
 
-            var doc = rawXml.HEAD?.DOC;
-            foreach (var item in doc?.ORDER ?? new DESADVHEADDOCORDER[0])
+            var doc = rawXml.HEAD.DOC;
+            foreach (var item in doc.ORDER ?? new DESADVHEADDOCORDER[0])
             {
                 document.Orders.Add(new OrderData
                                         {
@@ -394,7 +392,7 @@ namespace Jalmevo.Client.Api.Converters.EDI
                                         });
             }
 
-            foreach (var item in doc?.PAYMENT ?? new DESADVHEADDOCPAYMENT[0])
+            foreach (var item in doc.PAYMENT ?? new DESADVHEADDOCPAYMENT[0])
             {
                 document.Payments.Add(new PaymentData
                                           {
@@ -406,7 +404,7 @@ namespace Jalmevo.Client.Api.Converters.EDI
                                           });
             }
 
-            foreach (var item in doc?.TORG ?? new DESADVHEADDOCTORG[0])
+            foreach (var item in doc.TORG ?? new DESADVHEADDOCTORG[0])
             {
                 document.Torgs.Add(new TorgData
                                        {
@@ -418,7 +416,7 @@ namespace Jalmevo.Client.Api.Converters.EDI
                                        });
             }
 
-            foreach (var item in doc?.CONTRACT ?? new DESADVHEADDOCCONTRACT[0])
+            foreach (var item in doc.CONTRACT ?? new DESADVHEADDOCCONTRACT[0])
             {
                 var contract = new ContractData
                                    {
@@ -441,110 +439,104 @@ namespace Jalmevo.Client.Api.Converters.EDI
                 document.Contracts.Add(contract);
             }
 
-            var supplier = rawXml.HEAD?.SUPPLIER;
-            if (supplier != null)
-            {
-                document.Supplier = new ParticipantData
-                                        {
-                                            Id = supplier.ID,
-                                            GLN = supplier.GLN,
-                                            Inn = supplier.INN,
-                                            Kpp = supplier.KPP,
-                                            Sio = supplier.SIO,
-                                            Address = supplier.ADDRESS,
-                                            User = supplier.USER == null ? null : new UserType
-                                                       {
-                                                           Ceo = supplier.USER.CEO == null ? null : new PersonData
-                                                                   {
-                                                                       ID = supplier.USER.CEO.ID,
-                                                                       SURNAME = supplier.USER.CEO.SURNAME,
-                                                                       NAME = supplier.USER.CEO.NAME,
-                                                                       PATRONYMIC = supplier.USER.CEO.PATRONYMIC,
-                                                                       PHONE = supplier.USER.CEO.PHONE,
-                                                                       EMAIL = supplier.USER.CEO.EMAIL
-                                                                   },
-                                                           Accountant = supplier.USER.ACCOUNTANT == null ? null : new PersonData
-                                                                   {
-                                                                       ID = supplier.USER.ACCOUNTANT.ID,
-                                                                       SURNAME = supplier.USER.ACCOUNTANT.SURNAME,
-                                                                       NAME = supplier.USER.ACCOUNTANT.NAME,
-                                                                       PATRONYMIC = supplier.USER.ACCOUNTANT.PATRONYMIC,
-                                                                       PHONE = supplier.USER.ACCOUNTANT.PHONE,
-                                                                       EMAIL = supplier.USER.ACCOUNTANT.EMAIL
-                                                                   },
-                                                           SubscriptionDoc = supplier.USER.SUBSCRIPTIONDOC == null ? null : new PersonData
-                                                                   {
-                                                                       ID = supplier.USER.SUBSCRIPTIONDOC.ID,
-                                                                       SURNAME = supplier.USER.SUBSCRIPTIONDOC.SURNAME,
-                                                                       NAME = supplier.USER.SUBSCRIPTIONDOC.NAME,
-                                                                       PATRONYMIC = supplier.USER.SUBSCRIPTIONDOC.PATRONYMIC,
-                                                                       PHONE = supplier.USER.SUBSCRIPTIONDOC.PHONE,
-                                                                       EMAIL = supplier.USER.SUBSCRIPTIONDOC.EMAIL,
-                                                                       OFFICIALDUTIES = supplier.USER.SUBSCRIPTIONDOC.OFFICIALDUTIES
-                                                                   }
-                                                       },
-                                            Bank = supplier.BANK == null ? null : new BankData
-                                                       {
-                                                           ID = supplier.BANK.ID,
-                                                           BIK = supplier.BANK.BIK,
-                                                           NAME = supplier.BANK.NAME,
-                                                           INN = supplier.BANK.INN,
-                                                           KPP = supplier.BANK.KPP,
-                                                           CA = supplier.BANK.CA,
-                                                           RCA = supplier.BANK.RCA,
-                                                           SWIFT = supplier.BANK.SWIFT,
-                                                           ADDRESS = supplier.BANK.ADDRESS
-                                                       }
-                                        };
-                document.PlaceOfDispatch = supplier.PLACEOFDISPATCH;
-            }
+            var supplier = rawXml.HEAD.SUPPLIER;
+            document.Supplier = new ParticipantData
+                                    {
+                                        Id = supplier.ID,
+                                        GLN = supplier.GLN,
+                                        Inn = supplier.INN,
+                                        Kpp = supplier.KPP,
+                                        Sio = supplier.SIO,
+                                        Address = supplier.ADDRESS,
+                                        User = new UserType
+                                                   {
+                                                       Ceo = new PersonData
+                                                               {
+                                                                   ID = supplier.USER.CEO.ID,
+                                                                   SURNAME = supplier.USER.CEO.SURNAME,
+                                                                   NAME = supplier.USER.CEO.NAME,
+                                                                   PATRONYMIC = supplier.USER.CEO.PATRONYMIC,
+                                                                   PHONE = supplier.USER.CEO.PHONE,
+                                                                   EMAIL = supplier.USER.CEO.EMAIL
+                                                               },
+                                                       Accountant = new PersonData
+                                                               {
+                                                                   ID = supplier.USER.ACCOUNTANT.ID,
+                                                                   SURNAME = supplier.USER.ACCOUNTANT.SURNAME,
+                                                                   NAME = supplier.USER.ACCOUNTANT.NAME,
+                                                                   PATRONYMIC = supplier.USER.ACCOUNTANT.PATRONYMIC,
+                                                                   PHONE = supplier.USER.ACCOUNTANT.PHONE,
+                                                                   EMAIL = supplier.USER.ACCOUNTANT.EMAIL
+                                                               },
+                                                       SubscriptionDoc = new PersonData
+                                                               {
+                                                                   ID = supplier.USER.SUBSCRIPTIONDOC.ID,
+                                                                   SURNAME = supplier.USER.SUBSCRIPTIONDOC.SURNAME,
+                                                                   NAME = supplier.USER.SUBSCRIPTIONDOC.NAME,
+                                                                   PATRONYMIC = supplier.USER.SUBSCRIPTIONDOC.PATRONYMIC,
+                                                                   PHONE = supplier.USER.SUBSCRIPTIONDOC.PHONE,
+                                                                   EMAIL = supplier.USER.SUBSCRIPTIONDOC.EMAIL,
+                                                                   OFFICIALDUTIES = supplier.USER.SUBSCRIPTIONDOC.OFFICIALDUTIES
+                                                               }
+                                                   },
+                                        Bank = new BankData
+                                                   {
+                                                       ID = supplier.BANK.ID,
+                                                       BIK = supplier.BANK.BIK,
+                                                       NAME = supplier.BANK.NAME,
+                                                       INN = supplier.BANK.INN,
+                                                       KPP = supplier.BANK.KPP,
+                                                       CA = supplier.BANK.CA,
+                                                       RCA = supplier.BANK.RCA,
+                                                       SWIFT = supplier.BANK.SWIFT,
+                                                       ADDRESS = supplier.BANK.ADDRESS
+                                                   }
+                                    };
+            document.PlaceOfDispatch = supplier.PLACEOFDISPATCH;
 
-            var buyer = rawXml.HEAD?.BUYER;
-            if (buyer != null)
-            {
-                document.Buyer = new ParticipantData
-                                     {
-                                         Id = buyer.ID,
-                                         GLN = buyer.GLN,
-                                         Inn = buyer.INN,
-                                         Kpp = buyer.KPP,
-                                         Sio = buyer.SIO,
-                                         Address = buyer.ADDRESS,
-                                         User = buyer.USER == null ? null : new UserType
-                                                    {
-                                                        Ceo = buyer.USER.CEO == null ? null : new PersonData
-                                                                {
-                                                                    ID = buyer.USER.CEO.ID,
-                                                                    SURNAME = buyer.USER.CEO.SURNAME,
-                                                                    NAME = buyer.USER.CEO.NAME,
-                                                                    PATRONYMIC = buyer.USER.CEO.PATRONYMIC,
-                                                                    PHONE = buyer.USER.CEO.PHONE,
-                                                                    EMAIL = buyer.USER.CEO.EMAIL
-                                                                },
-                                                        Accountant = buyer.USER.ACCOUNTANT == null ? null : new PersonData
-                                                                {
-                                                                    ID = buyer.USER.ACCOUNTANT.ID,
-                                                                    SURNAME = buyer.USER.ACCOUNTANT.SURNAME,
-                                                                    NAME = buyer.USER.ACCOUNTANT.NAME,
-                                                                    PATRONYMIC = buyer.USER.ACCOUNTANT.PATRONYMIC,
-                                                                    PHONE = buyer.USER.ACCOUNTANT.PHONE,
-                                                                    EMAIL = buyer.USER.ACCOUNTANT.EMAIL
-                                                                }
-                                                    },
-                                         Bank = buyer.BANK == null ? null : new BankData
-                                                    {
-                                                        ID = buyer.BANK.ID,
-                                                        BIK = buyer.BANK.BIK,
-                                                        NAME = buyer.BANK.NAME,
-                                                        INN = buyer.BANK.INN,
-                                                        KPP = buyer.BANK.KPP,
-                                                        CA = buyer.BANK.CA,
-                                                        RCA = buyer.BANK.RCA,
-                                                        SWIFT = buyer.BANK.SWIFT,
-                                                        ADDRESS = buyer.BANK.ADDRESS
-                                                    }
-                                     };
-            }
+            var buyer = rawXml.HEAD.BUYER;
+            document.Buyer = new ParticipantData
+                                 {
+                                     Id = buyer.ID,
+                                     GLN = buyer.GLN,
+                                     Inn = buyer.INN,
+                                     Kpp = buyer.KPP,
+                                     Sio = buyer.SIO,
+                                     Address = buyer.ADDRESS,
+                                     User = new UserType
+                                                {
+                                                    Ceo = new PersonData
+                                                            {
+                                                                ID = buyer.USER.CEO.ID,
+                                                                SURNAME = buyer.USER.CEO.SURNAME,
+                                                                NAME = buyer.USER.CEO.NAME,
+                                                                PATRONYMIC = buyer.USER.CEO.PATRONYMIC,
+                                                                PHONE = buyer.USER.CEO.PHONE,
+                                                                EMAIL = buyer.USER.CEO.EMAIL
+                                                            },
+                                                    Accountant = new PersonData
+                                                            {
+                                                                ID = buyer.USER.ACCOUNTANT.ID,
+                                                                SURNAME = buyer.USER.ACCOUNTANT.SURNAME,
+                                                                NAME = buyer.USER.ACCOUNTANT.NAME,
+                                                                PATRONYMIC = buyer.USER.ACCOUNTANT.PATRONYMIC,
+                                                                PHONE = buyer.USER.ACCOUNTANT.PHONE,
+                                                                EMAIL = buyer.USER.ACCOUNTANT.EMAIL
+                                                            }
+                                                },
+                                     Bank = new BankData
+                                                {
+                                                    ID = buyer.BANK.ID,
+                                                    BIK = buyer.BANK.BIK,
+                                                    NAME = buyer.BANK.NAME,
+                                                    INN = buyer.BANK.INN,
+                                                    KPP = buyer.BANK.KPP,
+                                                    CA = buyer.BANK.CA,
+                                                    RCA = buyer.BANK.RCA,
+                                                    SWIFT = buyer.BANK.SWIFT,
+                                                    ADDRESS = buyer.BANK.ADDRESS
+                                                }
+                                 };
 
             foreach (var item in rawXml.TRANSPORT ?? new DESADVTRANSPORT[0])
             {
@@ -556,7 +548,7 @@ namespace Jalmevo.Client.Api.Converters.EDI
                                           Id = car.ID,
                                           Mark = car.MARK,
                                           Num = car.NUM,
-                                          Driver = car.FIODRIVER == null ? null : new PersonData
+                                          Driver = new PersonData
                                                   {
                                                       ID = car.FIODRIVER.ID,
                                                       SURNAME = car.FIODRIVER.SURNAME,
@@ -564,21 +556,15 @@ namespace Jalmevo.Client.Api.Converters.EDI
                                                       PATRONYMIC = car.FIODRIVER.PATRONYMIC
                                                   }
                                       };
-                    if (car.PACKAGES != null)
-                    {
-                        carData.Package = new PackageData { QuantityPeGoods = car.PACKAGES.QUANTITYTYPEGOODS };
-                        var product = car.PACKAGES.PRODUCT;
-                        if (product != null)
-                        {
-                            carData.Package.Product.Id = product.ID;
-                            carData.Package.Product.GTIN = product.GTIN;
-                            carData.Package.Product.QuantityPackage = product.QUANTITYPACKAGE;
-                            carData.Package.Product.IdMeasure = product.IDMEASURE;
-                            carData.Package.Product.Measure = product.MEASURE;
-                            carData.Package.Product.PackageWight = product.PACKAGEWIGHT;
-                            carData.Package.Product.CleanWeight = product.CLEANWEIGHT;
-                        }
-                    }
+                    carData.Package = new PackageData { QuantityPeGoods = car.PACKAGES.QUANTITYTYPEGOODS };
+                    var product = car.PACKAGES.PRODUCT;
+                    carData.Package.Product.Id = product.ID;
+                    carData.Package.Product.GTIN = product.GTIN;
+                    carData.Package.Product.QuantityPackage = product.QUANTITYPACKAGE;
+                    carData.Package.Product.IdMeasure = product.IDMEASURE;
+                    carData.Package.Product.Measure = product.MEASURE;
+                    carData.Package.Product.PackageWight = product.PACKAGEWIGHT;
+                    carData.Package.Product.CleanWeight = product.CLEANWEIGHT;
 
                     transport.Cars.Add(carData);
                 }
@@ -587,32 +573,24 @@ namespace Jalmevo.Client.Api.Converters.EDI
             }
 
             var goods = rawXml.GOODS;
-            if (goods == null)
-            {
-                return;
-            }
-
             document.QuantityTypeGoods = goods.QUANTITYTYPEGOODS;
             var grossPrice = goods.GROSSPRICE;
-            if (grossPrice != null)
-            {
-                document.GrossPrice = new PriceType
-                                          {
-                                              Price = grossPrice.PRICE,
-                                              WithVat = grossPrice.WITHVAT,
-                                              PriceUnitOfMeasure = grossPrice.PriceUnitOfMeasure,
-                                              Cod = grossPrice.COD,
-                                              Vat = grossPrice.VAT,
-                                              AmountVat = grossPrice.AMOUNTVAT,
-                                              Excise = grossPrice.EXCISE == null ? null : new ExciseData { Fee = grossPrice.EXCISE.FEE, Percent = grossPrice.EXCISE.PERCENT },
-                                              Discount = grossPrice.DISCONT == null ? null : new DiscountType
-                                                             {
-                                                                 DiscountPrice = grossPrice.DISCONT.DISCONTPRICE,
-                                                                 DiscountWithVat = grossPrice.DISCONT.DISCONWITHVAT,
-                                                                 Percent = grossPrice.DISCONT.PERCENT
-                                                             }
-                                          };
-            }
+            document.GrossPrice = new PriceType
+                                      {
+                                          Price = grossPrice.PRICE,
+                                          WithVat = grossPrice.WITHVAT,
+                                          PriceUnitOfMeasure = grossPrice.PriceUnitOfMeasure,
+                                          Cod = grossPrice.COD,
+                                          Vat = grossPrice.VAT,
+                                          AmountVat = grossPrice.AMOUNTVAT,
+                                          Excise = new ExciseData { Fee = grossPrice.EXCISE.FEE, Percent = grossPrice.EXCISE.PERCENT },
+                                          Discount = new DiscountType
+                                                         {
+                                                             DiscountPrice = grossPrice.DISCONT.DISCONTPRICE,
+                                                             DiscountWithVat = grossPrice.DISCONT.DISCONWITHVAT,
+                                                             Percent = grossPrice.DISCONT.PERCENT
+                                                         }
+                                      };
 
             foreach (var item in goods.PRODUCT ?? new DESADVGOODSPRODUCT[0])
             {
@@ -638,79 +616,62 @@ namespace Jalmevo.Client.Api.Converters.EDI
                                   IdCountryOrigin = item.IDCOUNTRYORIGIN,
                                   CountryOrigin = item.COUNTRYORIGIN,
                                   CustomsTariffNumber = item.CUSTOMSTARIFFNUMBER,
-                                  Warranty = item.WARRANTY
+                                  Warranty = item.WARRANTY,
+                                  Identification = new IdentificationData
+                                                       {
+                                                           GTIN = item.IDENTIFICATION.GTIN,
+                                                           TNVED = item.IDENTIFICATION.TNVED,
+                                                           EAN = item.IDENTIFICATION.EAN,
+                                                           ITF = item.IDENTIFICATION.ITF,
+                                                           VSD = new VSDType
+                                                                     {
+                                                                         PRODUCTTYPE = item.IDENTIFICATION.VSD.PRODUCTTYPE,
+                                                                         Pruduct = item.IDENTIFICATION.VSD.PRODUCT,
+                                                                         SubPruduct = item.IDENTIFICATION.VSD.SUBPRODUCT,
+                                                                         ItemName = item.IDENTIFICATION.VSD.ITEMNAME
+                                                                     },
+                                                           GD = item.IDENTIFICATION.GD,
+                                                           PN = item.IDENTIFICATION.PN,
+                                                           SN = item.IDENTIFICATION.SN,
+                                                           IdQRCODE = item.IDENTIFICATION.IDQRCODE
+                                                       },
+                                  PriceInformation = new PriceType
+                                                         {
+                                                             Price = item.PRICEINFORMATION.PRICE,
+                                                             WithVat = item.PRICEINFORMATION.WITHVAT,
+                                                             PriceUnitOfMeasure = item.PRICEINFORMATION.PriceUnitOfMeasure,
+                                                             Cod = item.PRICEINFORMATION.COD,
+                                                             Vat = item.PRICEINFORMATION.VAT,
+                                                             AmountVat = EdiConverterUtils.GetText(item.PRICEINFORMATION.AMOUNTVAT),
+                                                             Excise = new ExciseData { Fee = item.PRICEINFORMATION.EXCISE.FEE, Percent = item.PRICEINFORMATION.EXCISE.PERCENT },
+                                                             Discount = new DiscountType
+                                                                            {
+                                                                                DiscountPrice = item.PRICEINFORMATION.DISCONT.DISCONTPRICE,
+                                                                                DiscountWithVat = EdiConverterUtils.GetText(item.PRICEINFORMATION.DISCONT.DISCONWITHVAT),
+                                                                                Percent = item.PRICEINFORMATION.DISCONT.PERCENT
+                                                                            }
+                                                         },
+                                  Package = new UpperPachageData
+                                                {
+                                                    QuntityLowerPackage = item.PACKAGES.QUANTITYLOWERPACKAGE,
+                                                    Packag = (item.PACKAGES.PACKAG ?? new DESADVGOODSPRODUCTPACKAGESPACKAG[0]).Select(
+                                                        packageData => new PackagType
+                                                                           {
+                                                                               Id = packageData.ID,
+                                                                               SSCC = packageData.SSCC,
+                                                                               Level = packageData.LEVEL,
+                                                                               Name = packageData.NAME,
+                                                                               Cod = packageData.COD,
+                                                                               PackageType = packageData.PACKAGETYPE,
+                                                                               PalleteType = EdiConverterUtils.GetText(packageData.PALLETTYPE),
+                                                                               Pack = (packageData.PACK ?? new DESADVGOODSPRODUCTPACKAGESPACKAGPACK[0]).Select(
+                                                                                   packData => new LowerPack { Cod = packData.COD, Name = packData.NAME }).ToList()
+                                                                           }).ToList()
+                                                }
                               };
-            if (item.QUANTITYDETAILS != null)
-            {
-                product.QuantityDetail.Quantity = item.QUANTITYDETAILS.QUANTITY;
-                product.QuantityDetail.QuantityOfQuintu = item.QUANTITYDETAILS.QUANTITYOFCUINTU;
-                product.QuantityDetail.Measure = item.QUANTITYDETAILS.MEASURE;
-            }
-
-            var identification = item.IDENTIFICATION;
-            if (identification != null)
-            {
-                product.Identification = new IdentificationData
-                                             {
-                                                 GTIN = identification.GTIN,
-                                                 TNVED = identification.TNVED,
-                                                 EAN = identification.EAN,
-                                                 ITF = identification.ITF,
-                                                 VSD = identification.VSD == null ? null : new VSDType
-                                                           {
-                                                               PRODUCTTYPE = identification.VSD.PRODUCTTYPE,
-                                                               Pruduct = identification.VSD.PRODUCT,
-                                                               SubPruduct = identification.VSD.SUBPRODUCT,
-                                                               ItemName = identification.VSD.ITEMNAME
-                                                           },
-                                                 GD = identification.GD,
-                                                 PN = identification.PN,
-                                                 SN = identification.SN,
-                                                 IdQRCODE = identification.IDQRCODE
-                                             };
-            }
-
-            var price = item.PRICEINFORMATION;
-            if (price != null)
-            {
-                product.PriceInformation = new PriceType
-                                               {
-                                                   Price = price.PRICE,
-                                                   WithVat = price.WITHVAT,
-                                                   PriceUnitOfMeasure = price.PriceUnitOfMeasure,
-                                                   Cod = price.COD,
-                                                   Vat = price.VAT,
-                                                   AmountVat = EdiConverterUtils.GetText(price.AMOUNTVAT),
-                                                   Excise = price.EXCISE == null ? null : new ExciseData { Fee = price.EXCISE.FEE, Percent = price.EXCISE.PERCENT },
-                                                   Discount = price.DISCONT == null ? null : new DiscountType
-                                                                  {
-                                                                      DiscountPrice = price.DISCONT.DISCONTPRICE,
-                                                                      DiscountWithVat = EdiConverterUtils.GetText(price.DISCONT.DISCONWITHVAT),
-                                                                      Percent = price.DISCONT.PERCENT
-                                                                  }
-                                               };
-            }
-
-            if (item.PACKAGES != null)
-            {
-                product.Package = new UpperPachageData
-                                      {
-                                          QuntityLowerPackage = item.PACKAGES.QUANTITYLOWERPACKAGE,
-                                          Packag = (item.PACKAGES.PACKAG ?? new DESADVGOODSPRODUCTPACKAGESPACKAG[0]).Select(
-                                              packageData => new PackagType
-                                                                 {
-                                                                     Id = packageData.ID,
-                                                                     SSCC = packageData.SSCC,
-                                                                     Level = packageData.LEVEL,
-                                                                     Name = packageData.NAME,
-                                                                     Cod = packageData.COD,
-                                                                     PackageType = packageData.PACKAGETYPE,
-                                                                     PalleteType = EdiConverterUtils.GetText(packageData.PALLETTYPE),
-                                                                     Pack = (packageData.PACK ?? new DESADVGOODSPRODUCTPACKAGESPACKAGPACK[0]).Select(
-                                                                         packData => new LowerPack { Cod = packData.COD, Name = packData.NAME }).ToList()
-                                                                 }).ToList()
-                                      };
-            }
+            product.QuantityDetail.Quantity = item.QUANTITYDETAILS.QUANTITY;
+            product.QuantityDetail.QuantityOfQuintu = item.QUANTITYDETAILS.QUANTITYOFCUINTU;
+            product.QuantityDetail.Measure = item.QUANTITYDETAILS.MEASURE;
 
             return product;
         }

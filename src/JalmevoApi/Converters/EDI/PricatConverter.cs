@@ -27,9 +27,9 @@ namespace Jalmevo.Client.Api.Converters.EDI
                                        DOC =
                                            new DOCType
                                                {
-                                                   ANNEX = document.Doc.Annex == null ? null : new ANNEXType { NUM = document.Doc.Annex.Num },
-                                                   CONTRACT = document.Doc.Contract == null ? null : new CONTRACTType { NUM = document.Doc.Contract.Num },
-                                                   INVOICE = document.Doc.Invoice == null ? null : new INVOICEType { ID = document.Doc.Invoice.Id, NUM = document.Doc.Invoice.Num }
+                                                   ANNEX = new ANNEXType { NUM = document.Doc.Annex.Num },
+                                                   CONTRACT = new CONTRACTType { NUM = document.Doc.Contract.Num },
+                                                   INVOICE = new INVOICEType { ID = document.Doc.Invoice.Id, NUM = document.Doc.Invoice.Num }
                                                },
                                        PRICAT =
                                            new PRICATType
@@ -46,10 +46,10 @@ namespace Jalmevo.Client.Api.Converters.EDI
                                                {
                                                    ID = document.Buyer.Id,
                                                    GLN = document.Buyer.GLN,
-                                                   USER = document.Buyer.User == null ? null :
+                                                   USER =
                                                        new USERType
                                                            {
-                                                               ACCOUNTANT = document.Buyer.User.Accountant == null ? null : new ACCOUNTANTType
+                                                               ACCOUNTANT = new ACCOUNTANTType
                                                                                 {
                                                                                     ID = document.Buyer.User.Accountant.ID,
                                                                                     NAME = document.Buyer.User.Accountant.NAME,
@@ -58,7 +58,7 @@ namespace Jalmevo.Client.Api.Converters.EDI
                                                                                     EMAIL = document.Buyer.User.Accountant.EMAIL,
                                                                                     PHONE = document.Buyer.User.Accountant.PHONE
                                                                                 },
-                                                               CEO = document.Buyer.User.Ceo == null ? null : new CEOType
+                                                               CEO = new CEOType
                                                                          {
                                                                              ID = document.Buyer.User.Ceo.ID,
                                                                              NAME = document.Buyer.User.Ceo.NAME,
@@ -67,7 +67,7 @@ namespace Jalmevo.Client.Api.Converters.EDI
                                                                              EMAIL = document.Buyer.User.Ceo.EMAIL,
                                                                              PHONE = document.Buyer.User.Ceo.PHONE
                                                                          },
-                                                               SUBSCRIPTIONDOC = document.Buyer.User.SubscriptionDoc == null ? null : new SUBSCRIPTIONDOCType
+                                                               SUBSCRIPTIONDOC = new SUBSCRIPTIONDOCType
                                                                                      {
                                                                                          ID = document.Buyer.User.SubscriptionDoc.ID,
                                                                                          NAME = document.Buyer.User.SubscriptionDoc.NAME,
@@ -85,10 +85,10 @@ namespace Jalmevo.Client.Api.Converters.EDI
                                                    ID = document.Supplier.Id,
                                                    ADDRESS = document.Supplier.Address,
                                                    GLN = document.Supplier.GLN,
-                                                   USER = document.Supplier.User == null ? null :
+                                                   USER =
                                                        new USERType
                                                            {
-                                                               ACCOUNTANT = document.Supplier.User.Accountant == null ? null : new ACCOUNTANTType
+                                                               ACCOUNTANT = new ACCOUNTANTType
                                                                                 {
                                                                                     ID = document.Supplier.User.Accountant.ID,
                                                                                     NAME = document.Supplier.User.Accountant.NAME,
@@ -97,7 +97,7 @@ namespace Jalmevo.Client.Api.Converters.EDI
                                                                                     EMAIL = document.Supplier.User.Accountant.EMAIL,
                                                                                     PHONE = document.Supplier.User.Accountant.PHONE
                                                                                 },
-                                                               CEO = document.Supplier.User.Ceo == null ? null : new CEOType
+                                                               CEO = new CEOType
                                                                          {
                                                                              ID = document.Supplier.User.Ceo.ID,
                                                                              NAME = document.Supplier.User.Ceo.NAME,
@@ -106,7 +106,7 @@ namespace Jalmevo.Client.Api.Converters.EDI
                                                                              EMAIL = document.Supplier.User.Ceo.EMAIL,
                                                                              PHONE = document.Supplier.User.Ceo.PHONE
                                                                          },
-                                                               SUBSCRIPTIONDOC = document.Supplier.User.SubscriptionDoc == null ? null : new SUBSCRIPTIONDOCType
+                                                               SUBSCRIPTIONDOC = new SUBSCRIPTIONDOCType
                                                                                      {
                                                                                          ID = document.Supplier.User.SubscriptionDoc.ID,
                                                                                          NAME = document.Supplier.User.SubscriptionDoc.NAME,
@@ -129,103 +129,91 @@ namespace Jalmevo.Client.Api.Converters.EDI
         /// <param name="rawXml">Ценовое предложение в представлении EDI</param>
         public static void Convert(PricatDocument document, PRICAT rawXml)
         {
-            var pricat = rawXml.HEAD?.PRICAT;
-            if (pricat != null)
-            {
-                document.Pricat.Action = pricat.ACTION;
-                document.Pricat.Discont = pricat.DISCONT;
-                document.Pricat.Id = pricat.ID;
-                document.Pricat.Info = pricat.INFO;
-                document.Pricat.Num = pricat.NUM;
-                document.Pricat.Status = pricat.STATUS;
-            }
+            var pricat = rawXml.HEAD.PRICAT;
+            document.Pricat.Action = pricat.ACTION;
+            document.Pricat.Discont = pricat.DISCONT;
+            document.Pricat.Id = pricat.ID;
+            document.Pricat.Info = pricat.INFO;
+            document.Pricat.Num = pricat.NUM;
+            document.Pricat.Status = pricat.STATUS;
 
-            var doc = rawXml.HEAD?.DOC;
-            if (doc != null)
-            {
-                document.Doc.Annex = doc.ANNEX == null ? null : new AnnexData { Num = doc.ANNEX.NUM };
-                document.Doc.Contract = doc.CONTRACT == null ? null : new ContractData { Num = doc.CONTRACT.NUM };
-                document.Doc.Invoice = doc.INVOICE == null ? null : new InvoiceData { Id = doc.INVOICE.ID, Num = doc.INVOICE.NUM };
-            }
+            var doc = rawXml.HEAD.DOC;
+            document.Doc.Annex = new AnnexData { Num = doc.ANNEX.NUM };
+            document.Doc.Contract = new ContractData { Num = doc.CONTRACT.NUM };
+            document.Doc.Invoice = new InvoiceData { Id = doc.INVOICE.ID, Num = doc.INVOICE.NUM };
 
-            var supplier = rawXml.HEAD?.SUPPLIER;
-            if (supplier != null)
-            {
-                document.Supplier.Id = supplier.ID;
-                document.Supplier.GLN = supplier.GLN;
-                document.Supplier.Address = supplier.ADDRESS;
-                document.Supplier.VsduuId = supplier.VSDUUID;
-                document.Supplier.User = supplier.USER == null ? null : new UserType
-                                                  {
-                                                      Ceo = supplier.USER.CEO == null ? null : new PersonData
-                                                          {
-                                                              ID = supplier.USER.CEO.ID,
-                                                              SURNAME = supplier.USER.CEO.SURNAME,
-                                                              NAME = supplier.USER.CEO.NAME,
-                                                              PATRONYMIC = supplier.USER.CEO.PATRONYMIC,
-                                                              PHONE = supplier.USER.CEO.PHONE,
-                                                              EMAIL = supplier.USER.CEO.EMAIL
-                                                          },
-                                                      Accountant = supplier.USER.ACCOUNTANT == null ? null : new PersonData
-                                                          {
-                                                              ID = supplier.USER.ACCOUNTANT.ID,
-                                                              SURNAME = supplier.USER.ACCOUNTANT.SURNAME,
-                                                              NAME = supplier.USER.ACCOUNTANT.NAME,
-                                                              PATRONYMIC = supplier.USER.ACCOUNTANT.PATRONYMIC,
-                                                              PHONE = supplier.USER.ACCOUNTANT.PHONE,
-                                                              EMAIL = supplier.USER.ACCOUNTANT.EMAIL
-                                                          },
-                                                      SubscriptionDoc = supplier.USER.SUBSCRIPTIONDOC == null ? null : new PersonData
-                                                          {
-                                                              ID = supplier.USER.SUBSCRIPTIONDOC.ID,
-                                                              SURNAME = supplier.USER.SUBSCRIPTIONDOC.SURNAME,
-                                                              NAME = supplier.USER.SUBSCRIPTIONDOC.NAME,
-                                                              PATRONYMIC = supplier.USER.SUBSCRIPTIONDOC.PATRONYMIC,
-                                                              PHONE = supplier.USER.SUBSCRIPTIONDOC.PHONE,
-                                                              EMAIL = supplier.USER.SUBSCRIPTIONDOC.EMAIL
-                                                          }
-                                                  };
-            }
+            var supplier = rawXml.HEAD.SUPPLIER;
+            document.Supplier.Id = supplier.ID;
+            document.Supplier.GLN = supplier.GLN;
+            document.Supplier.Address = supplier.ADDRESS;
+            document.Supplier.VsduuId = supplier.VSDUUID;
+            document.Supplier.User = new UserType
+                                              {
+                                                  Ceo = new PersonData
+                                                      {
+                                                          ID = supplier.USER.CEO.ID,
+                                                          SURNAME = supplier.USER.CEO.SURNAME,
+                                                          NAME = supplier.USER.CEO.NAME,
+                                                          PATRONYMIC = supplier.USER.CEO.PATRONYMIC,
+                                                          PHONE = supplier.USER.CEO.PHONE,
+                                                          EMAIL = supplier.USER.CEO.EMAIL
+                                                      },
+                                                  Accountant = new PersonData
+                                                      {
+                                                          ID = supplier.USER.ACCOUNTANT.ID,
+                                                          SURNAME = supplier.USER.ACCOUNTANT.SURNAME,
+                                                          NAME = supplier.USER.ACCOUNTANT.NAME,
+                                                          PATRONYMIC = supplier.USER.ACCOUNTANT.PATRONYMIC,
+                                                          PHONE = supplier.USER.ACCOUNTANT.PHONE,
+                                                          EMAIL = supplier.USER.ACCOUNTANT.EMAIL
+                                                      },
+                                                  SubscriptionDoc = new PersonData
+                                                      {
+                                                          ID = supplier.USER.SUBSCRIPTIONDOC.ID,
+                                                          SURNAME = supplier.USER.SUBSCRIPTIONDOC.SURNAME,
+                                                          NAME = supplier.USER.SUBSCRIPTIONDOC.NAME,
+                                                          PATRONYMIC = supplier.USER.SUBSCRIPTIONDOC.PATRONYMIC,
+                                                          PHONE = supplier.USER.SUBSCRIPTIONDOC.PHONE,
+                                                          EMAIL = supplier.USER.SUBSCRIPTIONDOC.EMAIL
+                                                      }
+                                              };
 
-            var buyer = rawXml.HEAD?.BUYER;
-            if (buyer != null)
-            {
-                document.Buyer.Id = buyer.ID;
-                document.Buyer.GLN = buyer.GLN;
-                document.Buyer.VsduuId = buyer.VSDUUID;
-                document.Buyer.User = buyer.USER == null ? null : new UserType
-                                                  {
-                                                      Ceo = buyer.USER.CEO == null ? null : new PersonData
-                                                          {
-                                                              ID = buyer.USER.CEO.ID,
-                                                              SURNAME = buyer.USER.CEO.SURNAME,
-                                                              NAME = buyer.USER.CEO.NAME,
-                                                              PATRONYMIC = buyer.USER.CEO.PATRONYMIC,
-                                                              PHONE = buyer.USER.CEO.PHONE,
-                                                              EMAIL = buyer.USER.CEO.EMAIL
-                                                          },
-                                                      Accountant = buyer.USER.ACCOUNTANT == null ? null : new PersonData
-                                                          {
-                                                              ID = buyer.USER.ACCOUNTANT.ID,
-                                                              SURNAME = buyer.USER.ACCOUNTANT.SURNAME,
-                                                              NAME = buyer.USER.ACCOUNTANT.NAME,
-                                                              PATRONYMIC = buyer.USER.ACCOUNTANT.PATRONYMIC,
-                                                              PHONE = buyer.USER.ACCOUNTANT.PHONE,
-                                                              EMAIL = buyer.USER.ACCOUNTANT.EMAIL
-                                                          },
-                                                      SubscriptionDoc = buyer.USER.SUBSCRIPTIONDOC == null ? null : new PersonData
-                                                          {
-                                                              ID = buyer.USER.SUBSCRIPTIONDOC.ID,
-                                                              SURNAME = buyer.USER.SUBSCRIPTIONDOC.SURNAME,
-                                                              NAME = buyer.USER.SUBSCRIPTIONDOC.NAME,
-                                                              PATRONYMIC = buyer.USER.SUBSCRIPTIONDOC.PATRONYMIC,
-                                                              PHONE = buyer.USER.SUBSCRIPTIONDOC.PHONE,
-                                                              EMAIL = buyer.USER.SUBSCRIPTIONDOC.EMAIL
-                                                          }
-                                                  };
-            }
+            var buyer = rawXml.HEAD.BUYER;
+            document.Buyer.Id = buyer.ID;
+            document.Buyer.GLN = buyer.GLN;
+            document.Buyer.VsduuId = buyer.VSDUUID;
+            document.Buyer.User = new UserType
+                                              {
+                                                  Ceo = new PersonData
+                                                      {
+                                                          ID = buyer.USER.CEO.ID,
+                                                          SURNAME = buyer.USER.CEO.SURNAME,
+                                                          NAME = buyer.USER.CEO.NAME,
+                                                          PATRONYMIC = buyer.USER.CEO.PATRONYMIC,
+                                                          PHONE = buyer.USER.CEO.PHONE,
+                                                          EMAIL = buyer.USER.CEO.EMAIL
+                                                      },
+                                                  Accountant = new PersonData
+                                                      {
+                                                          ID = buyer.USER.ACCOUNTANT.ID,
+                                                          SURNAME = buyer.USER.ACCOUNTANT.SURNAME,
+                                                          NAME = buyer.USER.ACCOUNTANT.NAME,
+                                                          PATRONYMIC = buyer.USER.ACCOUNTANT.PATRONYMIC,
+                                                          PHONE = buyer.USER.ACCOUNTANT.PHONE,
+                                                          EMAIL = buyer.USER.ACCOUNTANT.EMAIL
+                                                      },
+                                                  SubscriptionDoc = new PersonData
+                                                      {
+                                                          ID = buyer.USER.SUBSCRIPTIONDOC.ID,
+                                                          SURNAME = buyer.USER.SUBSCRIPTIONDOC.SURNAME,
+                                                          NAME = buyer.USER.SUBSCRIPTIONDOC.NAME,
+                                                          PATRONYMIC = buyer.USER.SUBSCRIPTIONDOC.PATRONYMIC,
+                                                          PHONE = buyer.USER.SUBSCRIPTIONDOC.PHONE,
+                                                          EMAIL = buyer.USER.SUBSCRIPTIONDOC.EMAIL
+                                                      }
+                                              };
 
-            foreach (var item in rawXml.GOODS ?? new List<PRODUCTType>())
+            foreach (var item in rawXml.GOODS)
             {
                 document.Goods.Products.Add(
                     new ProductData
@@ -234,13 +222,13 @@ namespace Jalmevo.Client.Api.Converters.EDI
                             Name = item.NAME,
                             Description = item.DESCRIPTION,
                             PartNumber = item.PARTNUMBER,
-                            Identification = item.IDENTIFICATION == null ? null : new IdentificationData
+                            Identification = new IdentificationData
                                                  {
                                                      GTIN = item.IDENTIFICATION.GTIN,
                                                      EAN = item.IDENTIFICATION.EAN,
                                                      TNVED = item.IDENTIFICATION.TNVED
                                                  },
-                            PriceInformation = item.PRICEINFORMATION == null ? null : new PriceType
+                            PriceInformation = new PriceType
                                                    {
                                                        Price = item.PRICEINFORMATION.PRICE,
                                                        WithVat = item.PRICEINFORMATION.WITHVAT,
@@ -264,13 +252,13 @@ namespace Jalmevo.Client.Api.Converters.EDI
                            NAME = product.Name,
                            DESCRIPTION = product.Description,
                            PARTNUMBER = product.PartNumber,
-                           IDENTIFICATION = product.Identification == null ? null : new IDENTIFICATIONType
+                           IDENTIFICATION = new IDENTIFICATIONType
                                                 {
                                                     GTIN = product.Identification.GTIN,
                                                     EAN = product.Identification.EAN,
                                                     TNVED = product.Identification.TNVED
                                                 },
-                           PRICEINFORMATION = product.PriceInformation == null ? null : new PRICEINFORMATIONType
+                           PRICEINFORMATION = new PRICEINFORMATIONType
                                                   {
                                                       PRICE = product.PriceInformation.Price,
                                                       WITHVAT = product.PriceInformation.WithVat,

@@ -1,5 +1,4 @@
 using Jalmevo.Client.Api.COM;
-using Jalmevo.Client.Api.Validation;
 
 namespace Jalmevo.Client.Api.Entity
 {
@@ -22,13 +21,11 @@ namespace Jalmevo.Client.Api.Entity
         /// <summary>
         /// Уникальный номер адреса объекта адресации в государственном адресном реестре
         /// </summary>
-        [RequiredLength(MinLength = 1, MaxLength = 36, PropertyName = "Уникальный номер адреса")]
         public string UniqueAddressNumber { get; set; }
 
         /// <summary>
         /// Адрес текстом
         /// </summary>
-        [RequiredLength(MinLength = 1, MaxLength = 1000, PropertyName = "Адрес текстом")]
         public string AddressText { get; set; }
     }
 }

@@ -1,5 +1,4 @@
 using Jalmevo.Client.Api.COM;
-using Jalmevo.Client.Api.Validation;
 
 namespace Jalmevo.Client.Api.Entity
 {
@@ -12,13 +11,11 @@ namespace Jalmevo.Client.Api.Entity
         /// <summary>
         /// Код страны
         /// </summary>
-        [ExactLength(new int[] { 3 }, PropertyName = "Код страны")]
         public string CountryCode { get; set; }
 
         /// <summary>
         /// Адрес текстом
         /// </summary>
-        [RequiredLength(MinLength = 1, MaxLength = 255, PropertyName = "Адрес")]
         public string Address { get; set; }
     }
 }
