@@ -3,13 +3,13 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Security.Cryptography;
-using System.Security.Cryptography.Pkcs;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using Jalmevo.Api.ClientShared;
 using Jalmevo.Api.ClientShared.Entity.AccountInfo;
 using Jalmevo.TTC.Container;
 using Jalmevo.TTC.Container.Interfaces;
+using Jalmevo.TTC.Reglament.Crypto;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
 
@@ -94,7 +94,7 @@ namespace Jalmevo.Server
             var document = record.Docflow.Documents.OfType<ContainerDocument>().FirstOrDefault(d => d.InternalId == signed.PackageImageId);
             if (document?.MainImage?.Image == null)
                 return;
-            if (!Verifies(document.MainImage.Image, signed.Signature))
+            if (!new Encryption().CheckSign(document.MainImage.Image, signed.Signature))
             {
                 MarkFailed(record, "Подпись документа " + document.MainImage.Name + " не соответствует его образу");
                 return;
@@ -106,21 +106,6 @@ namespace Jalmevo.Server
             if (record.Status == "ResignWaiting")
                 record.Status = ServerState.StatusOfDocuments(record);
             record.Changed = DateTime.Now;
-        }
-
-        private static bool Verifies(byte[] image, byte[] signature)
-        {
-            try
-            {
-                var cms = new SignedCms(new ContentInfo(image), true);
-                cms.Decode(signature);
-                cms.CheckSignature(true);
-                return true;
-            }
-            catch (CryptographicException)
-            {
-                return false;
-            }
         }
 
         private static void MarkFailed(DocflowRecord record, string description)
