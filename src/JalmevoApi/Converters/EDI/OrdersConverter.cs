@@ -1,6 +1,7 @@
 namespace Jalmevo.Client.Api.Converters.EDI
 {
     using System;
+    using System.Collections.Generic;
     using System.Linq;
 
     using Jalmevo.Client.Api.Document.Orders;
@@ -28,52 +29,11 @@ namespace Jalmevo.Client.Api.Converters.EDI
                            HEAD = new ORDERSHEAD
                                       {
                                           ORDERS = document.OrdersType,
-                                          DOC = new DOCType
-                                                    {
-                                                        PRICAT = document.Pricats.Select(
-                                                            item => new PRICATType
-                                                                        {
-                                                                            ID = item.Id,
-                                                                            NUM = item.Num,
-                                                                            DATE = item.Date.GetShortDateString(),
-                                                                            TIME = item.Time.GetShortTimeString()
-                                                                        }).ToArray(),
-                                                        PAYMENT = document.Payments.Select(
-                                                            item => new PAYMENTType
-                                                                        {
-                                                                            ID = item.Id,
-                                                                            NUM = item.Num,
-                                                                            DATE = item.Date.GetShortDateString(),
-                                                                            DATEPAY = item.DatePay.GetShortDateString(),
-                                                                            SUM = item.Sum
-                                                                        }).ToArray(),
-                                                        CONTRACT = document.Contracts.Select(
-                                                            item => new CONTRACTType
-                                                                        {
-                                                                            ID = item.Id,
-                                                                            NUM = item.Num,
-                                                                            START = item.Start.GetShortDateString(),
-                                                                            END = item.End.GetShortDateString(),
-                                                                            ANNEX = item.Annex.Select(
-                                                                                annexData => new ANNEXType
-                                                                                                 {
-                                                                                                     ID = annexData.Id,
-                                                                                                     NUM = annexData.Num,
-                                                                                                     START = annexData.Start.GetShortDateString(),
-                                                                                                     END = annexData.End.GetShortDateString()
-                                                                                                 }).ToArray()
-                                                                        }).ToArray()
-                                                    },
+                                          DOC = ConvertDoc(document.Pricats, document.Payments, document.Contracts),
                                           SUPPLIER = ConvertParticipant(document.Supplier),
                                           BUYER = ConvertParticipant(document.Buyer)
                                       },
-                           GOODS = document.Goods.Select(
-                               item => new GOODSType
-                                           {
-                                               QUANTITYTYPEGOODS = item.QuantityTypeGoods,
-                                               GROSSPRICE = ConvertPrice(item.GrossPrice),
-                                               PRODUCT = item.Products.Select(ConvertProduct).ToArray()
-                                           }).ToArray()
+                           GOODS = ConvertGoods(document.Goods)
                        };
         }
 
@@ -93,28 +53,79 @@ namespace Jalmevo.Client.Api.Converters.EDI
             document.Supplier = ConvertParticipant(rawXml.HEAD?.SUPPLIER);
             document.Buyer = ConvertParticipant(rawXml.HEAD?.BUYER);
 
-            var doc = rawXml.HEAD?.DOC;
+            ConvertDoc(rawXml.HEAD?.DOC, document.Pricats, document.Payments, document.Contracts);
+            ConvertGoods(rawXml.GOODS, document.Goods);
+        }
+
+        /// <summary>
+        ///     Преобразовать ссылки на документы (прайс-листы, платежи, договоры); общие для заказа и ответа на заказ
+        /// </summary>
+        internal static DOCType ConvertDoc(IList<PricatType> pricats, IList<PaymentData> payments, IList<ContractData> contracts)
+        {
+            return new DOCType
+            {
+                PRICAT = pricats.Select(
+                    item => new PRICATType
+                                {
+                                    ID = item.Id,
+                                    NUM = item.Num,
+                                    DATE = item.Date.GetShortDateString(),
+                                    TIME = item.Time.GetShortTimeString()
+                                }).ToArray(),
+                PAYMENT = payments.Select(
+                    item => new PAYMENTType
+                                {
+                                    ID = item.Id,
+                                    NUM = item.Num,
+                                    DATE = item.Date.GetShortDateString(),
+                                    DATEPAY = item.DatePay.GetShortDateString(),
+                                    SUM = item.Sum
+                                }).ToArray(),
+                CONTRACT = contracts.Select(
+                    item => new CONTRACTType
+                                {
+                                    ID = item.Id,
+                                    NUM = item.Num,
+                                    START = item.Start.GetShortDateString(),
+                                    END = item.End.GetShortDateString(),
+                                    ANNEX = item.Annex.Select(
+                                        annexData => new ANNEXType
+                                                         {
+                                                             ID = annexData.Id,
+                                                             NUM = annexData.Num,
+                                                             START = annexData.Start.GetShortDateString(),
+                                                             END = annexData.End.GetShortDateString()
+                                                         }).ToArray()
+                                }).ToArray()
+            };
+        }
+
+        /// <summary>
+        ///     Преобразовать ссылки на документы из представления СФЕРА
+        /// </summary>
+        internal static void ConvertDoc(DOCType doc, IList<PricatType> pricats, IList<PaymentData> payments, IList<ContractData> contracts)
+        {
             foreach (var item in doc?.PRICAT ?? new PRICATType[0])
             {
-                document.Pricats.Add(new PricatType
-                                         {
-                                             Id = item.ID,
-                                             Num = item.NUM,
-                                             Date = item.DATE.GetDateFromString(),
-                                             Time = EdiConverterUtils.GetTime(item.DATE, item.TIME)
-                                         });
+                pricats.Add(new PricatType
+                                {
+                                    Id = item.ID,
+                                    Num = item.NUM,
+                                    Date = item.DATE.GetDateFromString(),
+                                    Time = EdiConverterUtils.GetTime(item.DATE, item.TIME)
+                                });
             }
 
             foreach (var item in doc?.PAYMENT ?? new PAYMENTType[0])
             {
-                document.Payments.Add(new PaymentData
-                                          {
-                                              Id = item.ID,
-                                              Num = item.NUM,
-                                              Date = item.DATE.GetDateFromString(),
-                                              DatePay = item.DATEPAY.GetDateFromString(),
-                                              Sum = item.SUM
-                                          });
+                payments.Add(new PaymentData
+                                 {
+                                     Id = item.ID,
+                                     Num = item.NUM,
+                                     Date = item.DATE.GetDateFromString(),
+                                     DatePay = item.DATEPAY.GetDateFromString(),
+                                     Sum = item.SUM
+                                 });
             }
 
             foreach (var item in doc?.CONTRACT ?? new CONTRACTType[0])
@@ -137,10 +148,30 @@ namespace Jalmevo.Client.Api.Converters.EDI
                                            });
                 }
 
-                document.Contracts.Add(contract);
+                contracts.Add(contract);
             }
+        }
 
-            foreach (var item in rawXml.GOODS ?? new GOODSType[0])
+        /// <summary>
+        ///     Преобразовать товары; общие для заказа и ответа на заказ
+        /// </summary>
+        internal static GOODSType[] ConvertGoods(IList<GoodsData> goods)
+        {
+            return goods.Select(
+                item => new GOODSType
+                            {
+                                QUANTITYTYPEGOODS = item.QuantityTypeGoods,
+                                GROSSPRICE = ConvertPrice(item.GrossPrice),
+                                PRODUCT = item.Products.Select(ConvertProduct).ToArray()
+                            }).ToArray();
+        }
+
+        /// <summary>
+        ///     Преобразовать товары из представления СФЕРА
+        /// </summary>
+        internal static void ConvertGoods(GOODSType[] rawGoods, IList<GoodsData> result)
+        {
+            foreach (var item in rawGoods ?? new GOODSType[0])
             {
                 var goods = new GoodsData
                                 {
@@ -152,14 +183,14 @@ namespace Jalmevo.Client.Api.Converters.EDI
                     goods.Products.Add(ConvertProduct(product));
                 }
 
-                document.Goods.Add(goods);
+                result.Add(goods);
             }
         }
 
         /// <summary>
         ///     Преобразовать участника (поставщик, покупатель)
         /// </summary>
-        private static PARTICIPANTType ConvertParticipant(ParticipantData participant)
+        internal static PARTICIPANTType ConvertParticipant(ParticipantData participant)
         {
             if (participant == null)
             {
@@ -199,7 +230,7 @@ namespace Jalmevo.Client.Api.Converters.EDI
         /// <summary>
         ///     Преобразовать участника (поставщик, покупатель)
         /// </summary>
-        private static ParticipantData ConvertParticipant(PARTICIPANTType participant)
+        internal static ParticipantData ConvertParticipant(PARTICIPANTType participant)
         {
             if (participant == null)
             {
