@@ -19,7 +19,7 @@ namespace Jalmevo.Client.Api.Tests
 
         public void Dispose() => _server.Dispose();
 
-        private static UniversalInvoiceDocument Upd()
+        internal static UniversalInvoiceDocument Upd()
         {
             var document = new UniversalInvoiceDocument
             {

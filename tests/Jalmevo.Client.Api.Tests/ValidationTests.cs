@@ -27,6 +27,16 @@ namespace Jalmevo.Client.Api.Tests
         }
 
         [Fact]
+        public void J19_ValidateChecksEachElementOfAList()
+        {
+            var document = ContainerTests.Upd();
+            ((Entity.Knd1115131.UlEconomicLifeParticipiantInfo)document.Sellers[0]).Inn = "770100000";
+
+            Assert.False(document.Validate(out var errors));
+            Assert.Contains(errors, e => e.StartsWith("Sellers/[0]/Inn: ") && e.Contains("ИНН"));
+        }
+
+        [Fact]
         public void PropertyValidatorAppliesRequiredOneOfLengthAndPatternRules()
         {
             var code = new ContentOfOperationCode { ResultCode = "4", DocumentCode = "2", DocumentName = new string('x', 256) };

@@ -22,7 +22,7 @@ namespace Jalmevo.Client.Api.Validation
             var instanceType = instance.GetType();
 
             // Пропуск системных типов
-            if (instanceType.Assembly.FullName.StartsWith("System") || instanceType.IsValueType)
+            if ((instanceType.Assembly.FullName.StartsWith("System") && !(instance is IList)) || instanceType.IsValueType)
                 return result;
 
             if (instance is IList)
