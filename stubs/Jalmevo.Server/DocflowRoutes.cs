@@ -48,6 +48,10 @@ namespace Jalmevo.Server
                     foreach (var document in container.Docflows.SelectMany(d => d.Documents).Cast<TTC.Container.ContainerDocument>())
                     {
                         document.InternalId = document.InternalId ?? Guid.NewGuid();
+                        // filed as the operator files a service document: no card, the transaction code of its kind
+                        var kind = document.Card?.Type?.Name;
+                        document.TransactionCode = kind == TTC.Container.Entities.DefinitionTypeName.SpecificationNotice ? "CorrectionNotice" : kind?.ToString() ?? document.TransactionCode;
+                        document.Card = null;
                         record.Docflow.Documents.Add(document);
                     }
 

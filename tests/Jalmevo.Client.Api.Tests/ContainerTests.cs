@@ -87,7 +87,7 @@ namespace Jalmevo.Client.Api.Tests
         }
 
         [Fact]
-        public void J6_MainDocumentOfSentDocflowComesBackWithValuesAndSignature()
+        public void J6_SentDocflowComesBackWithMainDocumentSignatureAndServiceDocument()
         {
             var api = _server.CreateApi();
             api.Send(SignedContainer(Upd()));
@@ -104,6 +104,18 @@ namespace Jalmevo.Client.Api.Tests
             var cms = new SignedCms(new ContentInfo(document.Image), true);
             cms.Decode(document.Signatures.Single());
             cms.CheckSignature(true);
+
+            var notice = new CorrectionNoticeDocument { Comment = "Неверная цена" };
+            notice.Sender.Identifier = "2AL-BUYER";
+            notice.Recipient.Identifier = "2AL-SELLER";
+            var service = new JalmevoContainer();
+            service.Documents.Add(notice);
+            api.SendServiceDocument(service, id);
+            var read = new JalmevoContainer();
+            read.ImportFromZip(api.GetDocflowRawData(id));
+
+            Assert.Equal("101", ((UniversalInvoiceDocument)read.Documents.Single()).Number);
+            Assert.Equal("Неверная цена", Assert.IsType<CorrectionNoticeDocument>(read.GetServiceDocuments().Single()).Comment);
         }
 
         [Fact]
