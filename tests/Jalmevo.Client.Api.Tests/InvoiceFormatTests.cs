@@ -86,7 +86,7 @@ namespace Jalmevo.Client.Api.Tests
             };
             document.Signers.Add(Signer(SellerInn));
             document.Products.Add(new K25.Product { Name = "Хлеб", UnitCode = "796", Quantity = 10, UnitRate = 10m, TotalAmountExcludingTaxes = 100m, TaxRate = "10", TaxAmount = "10", TotalAmountIncludingTaxes = 110m, ExciseTaxAmount = "без акциза" });
-            document.Products.Add(new K25.Product { Name = "Сыр", UnitCode = "796", Quantity = 2, UnitRate = 100m, TotalAmountExcludingTaxes = 200m, TaxRate = "20", TaxAmount = "40", TotalAmountIncludingTaxes = 240m, ExciseTaxAmount = "без акциза" });
+            document.Products.Add(new K25.Product { Name = "Сыр", UnitCode = "796", Quantity = 2, UnitRate = 100m, TotalAmountExcludingTaxes = 200m, TaxRate = "20", TaxAmount = "40", TotalAmountIncludingTaxes = 240m });
 
             var xml = document.ExportToXmlString();
 
@@ -100,6 +100,7 @@ namespace Jalmevo.Client.Api.Tests
             Assert.Equal(BuyerInn, ((Party.UlEconomicLifeParticipiantInfo)back.Buyer).Inn);
             Assert.Equal(new[] { "10", "20" }, back.Products.Select(p => p.TaxRate));
             Assert.Equal(new[] { 110m, 240m }, back.Products.Select(p => p.TotalAmountIncludingTaxes));
+            Assert.Equal(new[] { "без акциза", null }, back.Products.Select(p => p.ExciseTaxAmount));
             Assert.Equal(350m, back.TotalAmountIncludingTaxes);
         }
 

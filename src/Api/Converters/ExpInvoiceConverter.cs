@@ -363,6 +363,7 @@ namespace Jalmevo.Client.Api.Converters
                 {
                     Dolzhnost = personWhoDelivery.Position,
                     InyeSved = personWhoDelivery.OtherInformation,
+                    OsnPoln = personWhoDelivery.Authority,
                     FIO = FillFio(personWhoDelivery.PersonName)
                 };
         }
@@ -1320,8 +1321,8 @@ namespace Jalmevo.Client.Api.Converters
                         ? product.StTovBezNDS
                         : (decimal?)null,
                     TotalAmountIncludingTaxes = product.StTovUchNal,
-                    ExciseTaxAmount = ConvertExciseToString(product.Akciz.Item),
-                    TaxAmount = ConvertTaxAmountToString(product.SumNal.Item),
+                    ExciseTaxAmount = ConvertExciseToString(product.Akciz == null ? null : product.Akciz.Item),
+                    TaxAmount = ConvertTaxAmountToString(product.SumNal == null ? null : product.SumNal.Item),
                     TaxRate = ConvertToString(product.NalSt),
                     AdditionalInformations = ConvertAdditionalInformationRow(product.InfPolFHZh2),
                     AdditionalProductInformation = ConvertAdditionalProductInformation(product.DopSvedTov),
@@ -1765,7 +1766,9 @@ namespace Jalmevo.Client.Api.Converters
                 document.TotalAmountExcludingTaxes = rawXml.Dokument.TablSchFakt.VsegoOpl.StTovBezNDSVsego;
             }
 
-            document.TotalTaxes = ConvertTaxAmountToString(rawXml.Dokument.TablSchFakt.VsegoOpl.SumNalVsego.Item);
+            document.TotalTaxes = ConvertTaxAmountToString(rawXml.Dokument.TablSchFakt.VsegoOpl.SumNalVsego == null
+                ? null
+                : rawXml.Dokument.TablSchFakt.VsegoOpl.SumNalVsego.Item);
 
             if (rawXml.Dokument.TablSchFakt.VsegoOpl.NettoVsSpecified)
             {
