@@ -251,9 +251,9 @@ namespace Jalmevo.Client.Api.Entity
             get { return (EdoParticipant)_sender; }
             set
             {
-                if (value.GetType() == typeof(IParticipant))
+                if (value is IParticipant)
                 {
-                    _recipient = value;
+                    _sender = value;
                 }
             }
         }
@@ -267,7 +267,7 @@ namespace Jalmevo.Client.Api.Entity
             get { return (EdoParticipant)_recipient; }
             set
             {
-                if (value.GetType() == typeof(IParticipantWithAgreement))
+                if (value is IParticipantWithAgreement)
                 {
                     _recipient = value;
                 }
