@@ -76,8 +76,8 @@ namespace Jalmevo.Client.Api.Entity
         {
             get { return (EdoParticipant)_sender; }
             set {
-                if (value.GetType() == typeof(IParticipant))
-                    _recipient = value;
+                if (value is IParticipant)
+                    _sender = value;
             }
         }
 
@@ -87,7 +87,7 @@ namespace Jalmevo.Client.Api.Entity
         {
             get { return (EdoParticipant)_recipient; }
             set {
-                if (value.GetType() == typeof(IParticipantWithAgreement))
+                if (value is IParticipantWithAgreement)
                     _recipient = value;
             }
         }
