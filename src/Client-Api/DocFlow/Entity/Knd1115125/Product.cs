@@ -40,7 +40,7 @@ namespace Jalmevo.Client.Api.Entity.Knd1115125
 
         string IComProduct.Quantity
         {
-            get { return GenericConverter.ToString(Quantity, "0.00"); }
+            get { return GenericConverter.ToString(Quantity, "0.00#########"); }
             set { Quantity = GenericConverter.FromString<decimal>(value); }
         }
 
@@ -50,7 +50,7 @@ namespace Jalmevo.Client.Api.Entity.Knd1115125
 
         string IComProduct.UnitRate
         {
-            get { return GenericConverter.ToString(UnitRate, "0.00"); }
+            get { return GenericConverter.ToString(UnitRate, "0.00#########"); }
             set { UnitRate = GenericConverter.FromString<decimal>(value); }
         }
 
