@@ -40,7 +40,7 @@ namespace Jalmevo.Client.Api.Entity
 
 		string IComUnitOfCashMeasurement.CurrencyRate
 		{
-			get { return GenericConverter.ToString(CurrencyRate, "0.00"); }
+			get { return GenericConverter.ToString(CurrencyRate, "0.00##"); }
 			set { CurrencyRate = GenericConverter.FromString<decimal>(value); }
 		}
 		#endregion
