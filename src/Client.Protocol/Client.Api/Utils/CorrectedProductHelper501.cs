@@ -186,12 +186,12 @@ namespace Jalmevo.Client.Api.Utils
 				if (initial > correctedValue)
 				{
 					change.ItemElementName = ItemChoiceType.СумУм;
-					change.Item = GenericConverter.FromString<decimal>(comCorrectedItem.TotalDecrease).GetValueOrDefault();
+					change.Item = initial - correctedValue;
 				}
 				else
 				{
 					change.ItemElementName = ItemChoiceType.СумУвел;
-					change.Item = GenericConverter.FromString<decimal>(comCorrectedItem.TotalIncrease).GetValueOrDefault();
+					change.Item = correctedValue - initial;
 				}
 			}
 
