@@ -30,6 +30,7 @@ public partial class CorrectionNotice : IFileData
         using (var reader = new XmlTextReader(mem))
         {
             reader.Namespaces = false;
+            reader.DtdProcessing = DtdProcessing.Prohibit;
             var ser = new XmlSerializer(typeof(CorrectionNotice));
             return (CorrectionNotice)ser.Deserialize(reader);
         }
