@@ -375,6 +375,16 @@ namespace Jalmevo.Client.Api.Converters
                 case AgentOfOrganization personWhoAgentDelivery:
                     result.Item = FillSvLicPerInLico(personWhoAgentDelivery);
                     break;
+                case EmployeeOfSellerOrganizationFl personWhoEmployeeFlDelivery:
+                    result.Item = new FajlDokumentSodFHZh4GruzPoluchilSvLicPolGruzInLico
+                    {
+                        Item = new FajlDokumentSodFHZh4GruzPoluchilSvLicPolGruzInLicoFL
+                        {
+                            FIO = FillFio(personWhoEmployeeFlDelivery.PersonName),
+                            OsnDoverFL = personWhoEmployeeFlDelivery.Authority
+                        }
+                    };
+                    break;
                 case EmployeeOfSellerOrganization personWhoEmployeeDelivery:
                     result.Item = FillSvLicPerRabOrgProd(personWhoEmployeeDelivery);
                     break;
