@@ -16,13 +16,13 @@ namespace Jalmevo.Client.Api.Converters
             if (value == null) 
                 return null;
             else
-                return string.Format(formatPlaceholder, value.Value);
+                return string.Format(CultureInfo.InvariantCulture, formatPlaceholder, value.Value);
         }
 
         public static T? FromString<T>(this string value) where T : struct
         {
 	        if (string.IsNullOrEmpty(value))
-		        return default(T);
+		        return null;
 
 			T? result = null;
             try
