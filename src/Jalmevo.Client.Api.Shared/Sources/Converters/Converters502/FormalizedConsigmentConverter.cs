@@ -50,7 +50,7 @@ namespace Jalmevo.Client.Api.Converters.Converters502
             };
 
             var fileId = string.IsNullOrWhiteSpace(document.ConsigmentFileIdentifier)
-                ? string.Format("DP_OTORG12_{0}_{1}_{2}_{3}", document.Payer.Identifier, document.Seller.Identifier, DateTime.Now.ToString("yyyyMMdd"), groupId)
+                ? string.Format("DP_OTORG12_{0}_{1}_{2}_{3}", document.Payer != null ? document.Payer.Identifier : string.Empty, document.Seller != null ? document.Seller.Identifier : string.Empty, DateTime.Now.ToString("yyyyMMdd"), groupId)
                 : document.ConsigmentFileIdentifier;
 
             ECD.FormalizedConsigment header = new ECD.FormalizedConsigment
@@ -645,12 +645,13 @@ namespace Jalmevo.Client.Api.Converters.Converters502
         /// <returns>Данные о строках товарных таблиц.</returns>
         private static ConsigmentTable GetTableData(Document.FormalizedConsigment.FormalizedConsigment document)
         {
+            var consignment = document.Document.ConsigmentDescription.Consignment;
             ConsigmentTable table = new ConsigmentTable()
             {
-                Description = ConvertTableDescription(document.Document.ConsigmentDescription.Consignment.ConsigmentTableDescription),
-                ResultString = ConvertTableResultString(document.Document.ConsigmentDescription.Consignment.Table)
+                Description = consignment == null ? null : ConvertTableDescription(consignment.ConsigmentTableDescription),
+                ResultString = ConvertTableResultString(consignment == null ? null : consignment.Table)
             };
-            table.Products.AddRange(ConvertProducts(document.Document.ConsigmentDescription.Consignment.Table));
+            table.Products.AddRange(ConvertProducts(consignment == null ? null : consignment.Table));
             return table;
         }
 
@@ -911,7 +912,7 @@ namespace Jalmevo.Client.Api.Converters.Converters502
                 ClassificatorCode = consignor.ClassificatorCode,
                 ContactData = consignor.ContactData,
                 FormCode = consignor.FormCode,
-                Identifier = document.EdxParticipantsInformation.SellerIdentifier,
+                Identifier = document.EdxParticipantsInformation == null ? null : document.EdxParticipantsInformation.SellerIdentifier,
                 Inn = consignor.Inn,
                 Kpp = consignor.Kpp,
                 LegalForm = consignor.LegalForm,
