@@ -234,7 +234,7 @@ namespace Jalmevo.Client.Api.Converters.Converters501
                 TotalTaxAmount = item.SumNDSItSpecified ? item.SumNDSIt : (decimal?)null,
             };
 
-            foreach (var failDokumentSvAktIOpisRabotaRabota in item.Rabota)
+            foreach (var failDokumentSvAktIOpisRabotaRabota in item.Rabota ?? new FailDokumentSvAktIOpisRabotRabota[0])
             {
                 res.Works.Add(GetWork(failDokumentSvAktIOpisRabotaRabota));
             }
@@ -303,7 +303,7 @@ namespace Jalmevo.Client.Api.Converters.Converters501
 
             var tmpVendor = new FormalizedDocumentDocflowParticipant
             {
-                Identifier = document.SvUchDokObor.IdOtpr,
+                Identifier = document.SvUchDokObor?.IdOtpr,
                 AddressData = ConvertAdressToAdressData(document.Dokument.SvAktI.Ispolnitel.Adres)
             };
             if (document.Dokument.SvAktI.Ispolnitel.IdSv != null)
