@@ -931,7 +931,7 @@ namespace Jalmevo.Client.Api.Converters
             return new AdditionalInformationInvoice
             {
                 FileIdentifier = element.IdFajlInfPol,
-                TextInf = Convert(element.TekstInf).ToList()
+                TextInf = Convert(element.TekstInf)?.ToList()
             };
         }
 
