@@ -805,17 +805,17 @@ namespace Jalmevo.Client.Api.Document.Desadv {
         
         private string idField;
         
-        private uint bIKField;
+        private string bIKField;
         
         private string nAMEField;
         
-        private uint iNNField;
+        private string iNNField;
         
         private uint kPPField;
         
-        private ulong caField;
+        private decimal caField;
         
-        private ulong rCAField;
+        private decimal rCAField;
         
         private string sWIFTField;
         
@@ -830,7 +830,7 @@ namespace Jalmevo.Client.Api.Document.Desadv {
             }
         }
         
-        public uint BIK {
+        public string BIK {
             get {
                 return this.bIKField;
             }
@@ -848,7 +848,7 @@ namespace Jalmevo.Client.Api.Document.Desadv {
             }
         }
         
-        public uint INN {
+        public string INN {
             get {
                 return this.iNNField;
             }
@@ -866,7 +866,7 @@ namespace Jalmevo.Client.Api.Document.Desadv {
             }
         }
         
-        public ulong CA {
+        public decimal CA {
             get {
                 return this.caField;
             }
@@ -875,7 +875,7 @@ namespace Jalmevo.Client.Api.Document.Desadv {
             }
         }
         
-        public ulong RCA {
+        public decimal RCA {
             get {
                 return this.rCAField;
             }
@@ -1186,17 +1186,17 @@ namespace Jalmevo.Client.Api.Document.Desadv {
         
         private string idField;
         
-        private uint bIKField;
+        private string bIKField;
         
         private string nAMEField;
         
-        private uint iNNField;
+        private string iNNField;
         
         private uint kPPField;
         
-        private ulong caField;
+        private decimal caField;
         
-        private ulong rCAField;
+        private decimal rCAField;
         
         private string sWIFTField;
         
@@ -1211,7 +1211,7 @@ namespace Jalmevo.Client.Api.Document.Desadv {
             }
         }
         
-        public uint BIK {
+        public string BIK {
             get {
                 return this.bIKField;
             }
@@ -1229,7 +1229,7 @@ namespace Jalmevo.Client.Api.Document.Desadv {
             }
         }
         
-        public uint INN {
+        public string INN {
             get {
                 return this.iNNField;
             }
@@ -1247,7 +1247,7 @@ namespace Jalmevo.Client.Api.Document.Desadv {
             }
         }
         
-        public ulong CA {
+        public decimal CA {
             get {
                 return this.caField;
             }
@@ -1256,7 +1256,7 @@ namespace Jalmevo.Client.Api.Document.Desadv {
             }
         }
         
-        public ulong RCA {
+        public decimal RCA {
             get {
                 return this.rCAField;
             }
