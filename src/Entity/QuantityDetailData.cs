@@ -9,7 +9,7 @@ namespace Jalmevo.Client.Api.Entity
         /// <summary>
         /// Количество
         /// </summary>
-        public byte Quantity { get; set; }
+        public int Quantity { get; set; }
 
         /// <summary>
         /// Количество в потребительских единицах товара (для фасованной продукции) 

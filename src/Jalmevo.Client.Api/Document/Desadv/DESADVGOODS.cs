@@ -224,13 +224,13 @@ namespace Jalmevo.Client.Api.Document.Desadv {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     public partial class DESADVGOODSPRODUCTQUANTITYDETAILS {
         
-        private byte qUANTITYField;
+        private int qUANTITYField;
         
         private string qUANTITYOFCUINTUField;
         
         private string mEASUREField;
         
-        public byte QUANTITY {
+        public int QUANTITY {
             get {
                 return this.qUANTITYField;
             }

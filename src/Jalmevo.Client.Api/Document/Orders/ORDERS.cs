@@ -677,17 +677,17 @@ namespace Jalmevo.Client.Api.Document.Orders {
         
         private string idField;
         
-        private uint bIKField;
+        private string bIKField;
         
         private string nAMEField;
         
-        private uint iNNField;
+        private string iNNField;
         
         private uint kPPField;
         
-        private ulong caField;
+        private decimal caField;
         
-        private ulong rCAField;
+        private decimal rCAField;
         
         private string sWIFTField;
         
@@ -702,7 +702,7 @@ namespace Jalmevo.Client.Api.Document.Orders {
             }
         }
         
-        public uint BIK {
+        public string BIK {
             get {
                 return this.bIKField;
             }
@@ -720,7 +720,7 @@ namespace Jalmevo.Client.Api.Document.Orders {
             }
         }
         
-        public uint INN {
+        public string INN {
             get {
                 return this.iNNField;
             }
@@ -738,7 +738,7 @@ namespace Jalmevo.Client.Api.Document.Orders {
             }
         }
         
-        public ulong CA {
+        public decimal CA {
             get {
                 return this.caField;
             }
@@ -747,7 +747,7 @@ namespace Jalmevo.Client.Api.Document.Orders {
             }
         }
         
-        public ulong RCA {
+        public decimal RCA {
             get {
                 return this.rCAField;
             }
@@ -906,13 +906,13 @@ namespace Jalmevo.Client.Api.Document.Orders {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class QUANTITYDETAILSType {
         
-        private byte qUANTITYField;
+        private int qUANTITYField;
         
         private string qUANTITYOFCUINTUField;
         
         private string mEASUREField;
         
-        public byte QUANTITY {
+        public int QUANTITY {
             get {
                 return this.qUANTITYField;
             }
