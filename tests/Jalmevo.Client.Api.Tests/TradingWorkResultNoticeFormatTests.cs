@@ -168,6 +168,13 @@ namespace Jalmevo.Client.Api.Tests
             Assert.Equal(Created, back.ReceivedFile.ReceivedDateTime);
             Assert.Equal("17", back.ReceivedDocument.InvoiceNumber);
             Assert.Equal("Иванов", back.Signer.LastName);
+            var path = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllBytes(path, DocumentSerializer.DefaultEncoding.GetBytes(xml));
+            var fromFile = new CorrectionNoticeDocument();
+            fromFile.ImportFromXmlFile(path);
+            System.IO.File.Delete(path);
+            Assert.Equal("17", fromFile.ReceivedDocument.InvoiceNumber);
+            Assert.Equal("Иванов", fromFile.Signer.LastName);
         }
 
         [Fact]

@@ -180,6 +180,10 @@ namespace Jalmevo.Client.Api.Entity
             InternalIdentifier = data.InternalIdentifier;
             Recipient = data.Recipient;
             Sender = data.Sender;
+            ReceivedFile = data.ReceivedFile;
+            ReceivedDocument = data.ReceivedDocument;
+            Signer = data.Signer;
+            ProgramVersion = data.ProgramVersion;
 
             if (data.Image != null)
             {
