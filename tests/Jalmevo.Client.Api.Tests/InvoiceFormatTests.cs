@@ -80,6 +80,8 @@ namespace Jalmevo.Client.Api.Tests
                 EconomicSubjectName = "ООО Продавец",
                 Seller = new Party.UlEconomicLifeParticipiantInfo { Name = "ООО Продавец", Inn = SellerInn, Kpp = "770101001" },
                 Buyer = new Party.UlEconomicLifeParticipiantInfo { Name = "ООО Покупатель", Inn = BuyerInn, Kpp = "770201001" },
+                Sender = new EdoParticipant { Identifier = "2AL-SELLER" },
+                Recipient = new EdoParticipant { Identifier = "2AL-BUYER" },
                 TotalAmountExcludingTaxes = 300m,
                 TotalAmountIncludingTaxes = 350m,
                 TotalTaxes = "50"
@@ -93,6 +95,7 @@ namespace Jalmevo.Client.Api.Tests
             Assert.Contains("КНД=\"1115125\"", xml);
             Assert.Contains($"ИННЮЛ=\"{BuyerInn}\"", xml);
             Assert.Contains("СтТовУчНал=\"110\"", xml);
+            Assert.Contains("ИдОтпр=\"2AL-SELLER\" ИдПол=\"2AL-BUYER\"", xml);
             var back = new ExpInvoiceDocument();
             back.ImportFromXmlString(xml);
             Assert.Equal("102", back.Number);

@@ -211,9 +211,9 @@ namespace Jalmevo.Client.Api.Entity
             get { return (EdoParticipant) _sender; }
             set
             {
-                if (value.GetType() == typeof (IParticipant))
+                if (value is IParticipant)
                 {
-                    this._recipient = value;
+                    this._sender = value;
                 }
             }
         }
@@ -227,7 +227,7 @@ namespace Jalmevo.Client.Api.Entity
             get { return (EdoParticipant) _recipient; }
             set
             {
-                if (value.GetType() == typeof (IParticipantWithAgreement))
+                if (value is IParticipantWithAgreement)
                 {
                     this._recipient = value;
                 }
