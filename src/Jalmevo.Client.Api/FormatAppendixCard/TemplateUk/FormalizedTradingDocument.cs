@@ -47,8 +47,8 @@ namespace Jalmevo.Client.Api.Entity
         {
             var errorList = new List<string>();
 
-            if (SellerInformation.FactsOfEconomicLife.ReasonOfDeliveries == null ||
-                !SellerInformation.FactsOfEconomicLife.ReasonOfDeliveries.Any()){
+            if (SellerInformation != null && (SellerInformation.FactsOfEconomicLife.ReasonOfDeliveries == null ||
+                !SellerInformation.FactsOfEconomicLife.ReasonOfDeliveries.Any())){
                 errorList.Add("Необходимо наличие хотя бы одного документа основания");
                 errors = errorList.ToArray();
                 return !errors.Any();
@@ -94,7 +94,7 @@ namespace Jalmevo.Client.Api.Entity
         public EdoParticipant Sender
         {
             get { return (EdoParticipant)_sender; }
-            set { if (value.GetType() == typeof(IParticipant)) { _recipient = value; } }
+            set { if (value is IParticipant) { _sender = value; } }
         }
 
         /// <summary>
@@ -104,7 +104,7 @@ namespace Jalmevo.Client.Api.Entity
         public EdoParticipant Recipient
         {
             get { return (EdoParticipant)_recipient; }
-            set { if (value.GetType() == typeof(IParticipantWithAgreement)) { _recipient = value; } }
+            set { if (value is IParticipantWithAgreement) { _recipient = value; } }
         }
         IParticipant _sender;
         IParticipantWithAgreement _recipient;
