@@ -136,7 +136,7 @@ namespace Jalmevo.Client.Api.Entity.AccountInfo
         {
             var result = new List<Department>();
 
-            foreach (var dep in rootDepartment.SubDepartments)
+            foreach (var dep in rootDepartment.SubDepartments ?? Enumerable.Empty<DepartmentStructuredInfoType>())
             {
                 //Получаем Unit для текущего подразделения
                 var department = GetDepartmentUnit(dep);
