@@ -154,7 +154,7 @@ namespace Jalmevo.Client.Api.Entity
 
         public IList<IServiceDocument> GetServiceDocuments()
         {
-            if (_serviceDocumentCollection.Any()) return _serviceDocumentCollection.Values.First();
+            if (_serviceDocumentCollection.Any()) return _serviceDocumentCollection.Values.SelectMany(v => v).ToList();
             return new List<IServiceDocument>();
         }
 
