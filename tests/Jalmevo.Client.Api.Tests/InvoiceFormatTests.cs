@@ -50,7 +50,7 @@ namespace Jalmevo.Client.Api.Tests
             };
             document.Signers.Add(Signer(SellerInn));
             document.Products.Add(new K31.Product { Name = "Стол", UnitCode = "796", Quantity = 2, UnitRate = 100m, TotalAmountExcludingTaxes = 200m, TaxRate = "20", TaxAmount = "40", TotalAmountIncludingTaxes = 240m, ExciseTaxAmount = "без акциза" });
-            document.Products.Add(new K31.Product { Name = "Стул", UnitCode = "796", Quantity = 1, UnitRate = 100m, TotalAmountExcludingTaxes = 100m, TaxRate = "20", TaxAmount = "20", TotalAmountIncludingTaxes = 120m, ExciseTaxAmount = "без акциза" });
+            document.Products.Add(new K31.Product { Name = "Стул", UnitCode = "796", Quantity = 1, UnitRate = 100m, TotalAmountExcludingTaxes = 100m, TaxRate = "20", TaxAmount = "20", TotalAmountIncludingTaxes = 120m });
 
             var xml = document.ExportToXmlString();
 
@@ -63,6 +63,7 @@ namespace Jalmevo.Client.Api.Tests
             Assert.Equal(new DateTime(2024, 3, 1), back.Date);
             Assert.Equal(BuyerInn, ((K31.UlEconomicLifeParticipiantInfo)back.Buyers.Single()).Inn);
             Assert.Equal(new decimal?[] { 240m, 120m }, back.Products.Select(p => p.TotalAmountIncludingTaxes));
+            Assert.Equal(new[] { "без акциза", null }, back.Products.Select(p => p.ExciseTaxAmount));
             Assert.Equal(SellerInn, back.Signers.Single().JuristicPerson.Inn);
             Assert.Equal(ExpInvoiceDocumentFunctionType.ExpInvoiceAndPrimaryAccountingDocumentVendor, back.ExpInvoiceDocumentFunction);
         }

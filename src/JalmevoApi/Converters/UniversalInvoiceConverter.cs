@@ -109,12 +109,12 @@ public class UniversalInvoiceConverter
         document.Sellers = FillEconomicLifeFactParticipiantInfo(rawXml.Dokument.SvSchFakt.SvProd);
         document.Buyers = FillEconomicLifeFactParticipiantInfo(rawXml.Dokument.SvSchFakt.SvPokup);
         document.Products.AddRange(ConvertProducts(rawXml.Dokument.TablSchFakt.SvedTov));
-        document.TotalAmountIncludingTaxes = rawXml.Dokument.TablSchFakt.VsegoOpl.StTovUchNalVsego;
+        document.TotalAmountIncludingTaxes = (rawXml.Dokument.TablSchFakt.VsegoOpl.StTovUchNalVsegoSpecified ? rawXml.Dokument.TablSchFakt.VsegoOpl.StTovUchNalVsego : ((decimal?)null));
         if (rawXml.Dokument.TablSchFakt.VsegoOpl.StTovBezNDSVsegoSpecified)
         {
             document.TotalAmountExcludingTaxes = rawXml.Dokument.TablSchFakt.VsegoOpl.StTovBezNDSVsego;
         }
-        document.TotalTaxes = ConvertTaxAmountToString(rawXml.Dokument.TablSchFakt.VsegoOpl.SumNalVsego.Item);
+        document.TotalTaxes = ConvertTaxAmountToString(rawXml.Dokument.TablSchFakt.VsegoOpl.SumNalVsego?.Item);
         if (rawXml.Dokument.TablSchFakt.VsegoOpl.KolNettoVsSpecified)
         {
             document.TotalWeight = rawXml.Dokument.TablSchFakt.VsegoOpl.KolNettoVs;
@@ -1389,9 +1389,9 @@ public class UniversalInvoiceConverter
             DefTotalAmountIncludingTaxes = product.DefStTovUchNalSpecified,
             UnitRate = (product.CenaTovSpecified ? product.CenaTov : ((decimal?)null)),
             TotalAmountExcludingTaxes = (product.StTovBezNDSSpecified ? product.StTovBezNDS : ((decimal?)null)),
-            TotalAmountIncludingTaxes = product.StTovUchNal,
-            ExciseTaxAmount = ConvertExciseToString(product.Akciz.Item),
-            TaxAmount = ConvertTaxAmountToString(product.SumNal.Item),
+            TotalAmountIncludingTaxes = (product.StTovUchNalSpecified ? product.StTovUchNal : ((decimal?)null)),
+            ExciseTaxAmount = ConvertExciseToString(product.Akciz?.Item),
+            TaxAmount = ConvertTaxAmountToString(product.SumNal?.Item),
             TaxRate = ConvertToString(product.NalSt),
             AdditionalInformations = ConvertAdditionalInformationRow(product.InfPolFHZh2),
             AdditionalProductInformation = ConvertAdditionalProductInformation(product.DopSvedTov)
@@ -1485,6 +1485,10 @@ public class UniversalInvoiceConverter
         if (taxAmount == null)
         {
             return null;
+        }
+        if (taxAmount is SumNDSTipDefNDS)
+        {
+            return "-";
         }
         if (decimal.TryParse(taxAmount.ToString(), out var result))
         {
