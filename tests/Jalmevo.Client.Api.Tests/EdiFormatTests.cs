@@ -24,7 +24,7 @@ namespace Jalmevo.Client.Api.Tests
                 Accountant = new PersonData { SURNAME = "Сидорова" },
                 SubscriptionDoc = new PersonData { SURNAME = surname, OFFICIALDUTIES = "Директор" }
             };
-            participant.Bank = new BankData { BIK = 44525225, NAME = "Банк" };
+            participant.Bank = new BankData { BIK = "044525225", NAME = "Банк", INN = "7707083893", RCA = 40702810900000000001m };
             return participant;
         }
 
@@ -87,6 +87,9 @@ namespace Jalmevo.Client.Api.Tests
             Assert.Equal("150", back.GrossPrice.Price);
             AssertGoods(back.Products.ToArray());
             Assert.Equal(2, back.Products[1].QuantityDetail.Quantity);
+            Assert.Equal("044525225", back.Supplier.Bank.BIK);
+            Assert.Equal("7707083893", back.Buyer.Bank.INN);
+            Assert.Equal(40702810900000000001m, back.Buyer.Bank.RCA);
         }
 
         [Fact]
@@ -134,6 +137,7 @@ namespace Jalmevo.Client.Api.Tests
             var goods = new GoodsData { QuantityTypeGoods = 2 };
             goods.Products.Add(Product("1", "Стол", "4600000000011", "100"));
             goods.Products.Add(Product("2", "Стул", "4600000000028", "50"));
+            goods.Products[1].QuantityDetail.Quantity = 300;
             document.Goods.Add(goods);
 
             var xml = document.ExportToXmlString();
@@ -150,6 +154,10 @@ namespace Jalmevo.Client.Api.Tests
             Assert.Equal("7701000001", back.Supplier.Inn);
             Assert.Equal("Петров", back.Buyer.User.Ceo.SURNAME);
             AssertGoods(back.Goods.Single().Products.ToArray());
+            Assert.Equal(300, back.Goods.Single().Products[1].QuantityDetail.Quantity);
+            Assert.Equal("044525225", back.Buyer.Bank.BIK);
+            Assert.Equal("7707083893", back.Supplier.Bank.INN);
+            Assert.Equal(40702810900000000001m, back.Supplier.Bank.RCA);
         }
 
         [Fact]

@@ -3,12 +3,12 @@ namespace Jalmevo.Client.Api.Entity
     public class BankData
     {
         public string ID;            // БИК, ИНН, КПП - Реквизиты
-        public uint BIK;
+        public string BIK;
         public string NAME;
-        public uint INN;
+        public string INN;
         public uint KPP;
-        public ulong CA;            // Счета к/с и р/с - Счета   
-        public ulong RCA;
+        public decimal CA;            // Счета к/с и р/с - Счета   
+        public decimal RCA;
         public string SWIFT;
         public string ADDRESS;       // Местоположение банка
     }
