@@ -162,6 +162,8 @@ namespace Jalmevo.Client.Api.Entity
         /// </summary>
         public PricatDocument()
         {
+            CertificateForSign = new List<string>();
+            Signatures = new List<byte[]>();
             _linkedDocuments = new List<string>();
             Pricat = new PricatType();
             Doc = new DocData();

@@ -18,6 +18,10 @@ namespace Jalmevo.Client.Api.Entity
         {
             _sender = new EdoParticipant();
             _recipient = new EdoParticipant();
+            Sender = _sender;
+            Recipient = _recipient as IParticipantWithAgreement;
+            CertificateForSign = new List<string>();
+            Signatures = new List<byte[]>();
             LinkedDocuments = new List<string>();
             Orders = new List<OrderData>();
             Payments = new List<PaymentData>();

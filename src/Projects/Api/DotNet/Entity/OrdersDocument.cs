@@ -16,6 +16,8 @@ namespace Jalmevo.Client.Api.Entity
     {
         public OrdersDocument()
         {
+            CertificateForSign = new List<string>();
+            Signatures = new List<byte[]>();
             LinkedDocuments = new List<string>();
             Pricats = new List<PricatType>();
             Payments = new List<PaymentData>();
