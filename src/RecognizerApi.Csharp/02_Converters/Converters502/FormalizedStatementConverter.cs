@@ -29,7 +29,7 @@ namespace Jalmevo.Client.Api.Converters.Converters502
 			string identifierFromNumberDate = Guid.NewGuid().ToString("D").ToUpper();
 			var svUchDokObor = new Document.FormalizedStatement.FailSvUchDokObor
 			{
-				IdOtpr = document.Vendor.Identifier,
+				IdOtpr = document.Vendor?.Identifier,
 				IdPok = document.Customer.Identifier,
 				SvOEDOtprSf = new FailSvUchDokOborSvOEDOtpr
 				{
@@ -40,7 +40,7 @@ namespace Jalmevo.Client.Api.Converters.Converters502
 			};
 
 			string idFailDokumenta = string.IsNullOrWhiteSpace(document.DocumentFileIdentifier)
-				? $"DP_IAKTPRM_{document.Customer.Identifier}_{document.Vendor.Identifier}_{DateTime.Now:yyyyMMdd}_{identifierFromNumberDate}"
+				? $"DP_IAKTPRM_{document.Customer.Identifier}_{document.Vendor?.Identifier}_{DateTime.Now:yyyyMMdd}_{identifierFromNumberDate}"
 				: document.DocumentFileIdentifier;
 
 			var podpisant = new Document.FormalizedStatement.FailDokumentPodpisant
@@ -587,7 +587,7 @@ namespace Jalmevo.Client.Api.Converters.Converters502
 				TotalAmountIncludingTaxes = failDokumentSvAktIOpisRabotFirst.SumUchNDSIt,
 				TotalTaxAmount = failDokumentSvAktIOpisRabotFirst.SumNDSItSpecified ? failDokumentSvAktIOpisRabotFirst.SumNDSIt : (decimal?)null
 			};
-			foreach (Document.FormalizedStatement.FailDokumentSvAktIOpisRabotRabota work in failDokumentSvAktIOpisRabotFirst.Rabota)
+			foreach (Document.FormalizedStatement.FailDokumentSvAktIOpisRabotRabota work in failDokumentSvAktIOpisRabotFirst.Rabota ?? new Document.FormalizedStatement.FailDokumentSvAktIOpisRabotRabota[0])
 			{
 				worksDescription.Works.Add(GetWork(work));
 			}
