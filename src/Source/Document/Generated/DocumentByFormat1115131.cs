@@ -619,7 +619,7 @@ namespace Jalmevo.Client.Api.Document.DocumentByFormat1115131
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute("ДефСтТовУчНал")]
+        [System.Xml.Serialization.XmlAttributeAttribute("ДефСтТовУчНал")]
         public FajlDokumentTablSchFaktSvedTovDefStTovUchNal DefStTovUchNal {
             get {
                 return this.defStTovUchNalField;
