@@ -115,7 +115,7 @@ namespace Jalmevo.Client.Api.Converters
                 LimitDatePayment = ConverterUtils.GetDateFromString(obj.DataOplPred),
                 MonetaryLiabilityNumber = obj.UchNomDenObyaz,
                 OrderOfPayment = obj.OcherPlat,
-                PaymentType = Convert(obj.VidPlat),
+                PaymentType = obj.VidPlatSpecified ? Convert(obj.VidPlat) : null,
                 InformationOfMonetaryLiabilities = Convert(obj.InfSvedDenObyaz)
             };
         }
