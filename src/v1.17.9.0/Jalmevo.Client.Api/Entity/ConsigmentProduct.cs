@@ -81,7 +81,7 @@ namespace Jalmevo.Client.Api.Entity
         public decimal? Brutto { get; set; }
         string IComConsigmentProduct.Brutto
         {
-            get { return GenericConverter.ToString(Brutto, "0.00"); }
+            get { return GenericConverter.ToString(Brutto, "0.00#"); }
             set { Brutto = GenericConverter.FromString<decimal>(value); }
         }
 
@@ -94,7 +94,7 @@ namespace Jalmevo.Client.Api.Entity
         public decimal? Netto { get; set; }
         string IComConsigmentProduct.Netto
         {
-            get { return GenericConverter.ToString(Netto, "0.00"); }
+            get { return GenericConverter.ToString(Netto, "0.00#"); }
             set { Netto = GenericConverter.FromString<decimal>(value); }
         }
 
