@@ -5,7 +5,7 @@ using Xunit;
 namespace Jalmevo.Client.Api.Tests
 {
     /// <summary>
-    /// J10: accepting a docflow with the buyer's title, through JalmevoApi against the server stand-in.
+    /// Accepting a docflow with the buyer's title, through JalmevoApi against the server stand-in.
     /// </summary>
     public class AcceptCustomerTitleTests : IDisposable
     {
@@ -14,7 +14,7 @@ namespace Jalmevo.Client.Api.Tests
         public void Dispose() => _server.Dispose();
 
         [Fact]
-        public void J10_AcceptWaybillWithCustomerTitle()
+        public void AcceptWaybillWithCustomerTitle()
         {
             var api = _server.CreateApi();
             var id = DocflowTests.SendFromFile(api, DocflowTests.Waybill(Guid.NewGuid()));

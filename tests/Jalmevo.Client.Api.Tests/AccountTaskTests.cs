@@ -28,7 +28,7 @@ namespace Jalmevo.Client.Api.Tests
         }
 
         [Fact]
-        public void J15_AccountInfoGivesOrganisationDepartmentsAndAddedCertificate()
+        public void AccountInfoGivesOrganisationDepartmentsAndAddedCertificate()
         {
             _api.AddCertificate(_server.Certificate.Certificate.RawData);
 
@@ -42,7 +42,7 @@ namespace Jalmevo.Client.Api.Tests
         }
 
         [Fact]
-        public void J16_TaskIsListedAcceptedAndCancelled()
+        public void TaskIsListedAcceptedAndCancelled()
         {
             var docflowId = StoreDocflow();
             var department = _api.GetMyAccountInfo().DepartmentUnits[0];

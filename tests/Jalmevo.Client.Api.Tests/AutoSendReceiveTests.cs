@@ -21,7 +21,7 @@ namespace Jalmevo.Client.Api.Tests
         public void Dispose() => _server.Dispose();
 
         [Fact]
-        public void J14_AutoSendReceiveSignsImageOfDocumentSentUnsigned()
+        public void AutoSendReceiveSignsImageOfDocumentSentUnsigned()
         {
             var api = _server.CreateApi();
             api.AddCertificate(_server.Certificate.Certificate.RawData);

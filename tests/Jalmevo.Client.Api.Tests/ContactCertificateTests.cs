@@ -6,7 +6,7 @@ using Xunit;
 namespace Jalmevo.Client.Api.Tests
 {
     /// <summary>
-    /// Contacts (J8) and the account's certificates (J13), through JalmevoApi against the server stand-in.
+    /// Contacts and the account's certificates, through JalmevoApi against the server stand-in.
     /// </summary>
     public class ContactCertificateTests : IDisposable
     {
@@ -15,7 +15,7 @@ namespace Jalmevo.Client.Api.Tests
         public void Dispose() => _server.Dispose();
 
         [Fact]
-        public void J8_SendAcceptAndListContactUpdates()
+        public void SendAcceptAndListContactUpdates()
         {
             var api = _server.CreateApi();
             api.SendContacts("<Contacts><Contact Inn=\"7707083893\" Kpp=\"770701001\" Name=\"ООО Поставщик\"/>"
@@ -33,7 +33,7 @@ namespace Jalmevo.Client.Api.Tests
         }
 
         [Fact]
-        public void J13_AddThenRemoveCertificate()
+        public void AddThenRemoveCertificate()
         {
             var api = _server.CreateApi();
             var certificate = _server.Certificate.Certificate;

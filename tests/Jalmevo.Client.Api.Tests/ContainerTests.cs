@@ -67,7 +67,7 @@ namespace Jalmevo.Client.Api.Tests
         }
 
         [Fact]
-        public void J3_ContainerWithSignedUpdExportsAndIsSent()
+        public void ContainerWithSignedUpdExportsAndIsSent()
         {
             var container = SignedContainer(Upd());
 
@@ -87,7 +87,7 @@ namespace Jalmevo.Client.Api.Tests
         }
 
         [Fact]
-        public void J6_SentDocflowComesBackWithMainDocumentSignatureAndServiceDocument()
+        public void SentDocflowComesBackWithMainDocumentSignatureAndServiceDocument()
         {
             var api = _server.CreateApi();
             api.Send(SignedContainer(Upd()));

@@ -15,7 +15,7 @@ namespace Jalmevo.Client.Api.Tests
         public void Dispose() => _certificate.Dispose();
 
         [Fact]
-        public void J17_SignGivesDetachedSignatureThatVerifiesAgainstTheContent()
+        public void SignGivesDetachedSignatureThatVerifiesAgainstTheContent()
         {
             var content = new byte[] { 1, 2, 3, 4, 5 };
 
@@ -28,7 +28,7 @@ namespace Jalmevo.Client.Api.Tests
         }
 
         [Fact]
-        public void J17_DecryptMessageOpensMessageEnvelopedToTheCertificate()
+        public void DecryptMessageOpensMessageEnvelopedToTheCertificate()
         {
             var envelope = new EnvelopedCms(new ContentInfo(new byte[] { 7, 8, 9 }));
             envelope.Encrypt(new CmsRecipient(X509CertificateLoader.LoadCertificate(_certificate.Certificate.RawData)));

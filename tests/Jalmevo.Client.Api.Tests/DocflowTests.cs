@@ -15,7 +15,7 @@ namespace Jalmevo.Client.Api.Tests
 {
     /// <summary>
     /// Sending containers from files, the docflow status and list, the print form and the receiver's actions
-    /// (J2, J4, J5, J7, J9, J11, J12), through JalmevoApi against the server stand-in.
+    /// through JalmevoApi against the server stand-in.
     /// </summary>
     public class DocflowTests : IDisposable
     {
@@ -70,7 +70,7 @@ namespace Jalmevo.Client.Api.Tests
         }
 
         [Fact]
-        public void J2_SendFromFileThenGetStatus()
+        public void SendFromFileThenGetStatus()
         {
             var api = _server.CreateApi();
 
@@ -99,7 +99,7 @@ namespace Jalmevo.Client.Api.Tests
         }
 
         [Fact]
-        public void J4_GetDocflowsListByStatusAndUpdatesSinceTheLastEvent()
+        public void GetDocflowsListByStatusAndUpdatesSinceTheLastEvent()
         {
             var api = _server.CreateApi();
             var waiting = SendWaybill(api);
@@ -118,7 +118,7 @@ namespace Jalmevo.Client.Api.Tests
         }
 
         [Fact]
-        public void J5_GetStatusOfUnknownDocflowRaisesApiExceptionWithItsCode()
+        public void GetStatusOfUnknownDocflowRaisesApiExceptionWithItsCode()
         {
             var api = _server.CreateApi();
 
@@ -129,7 +129,7 @@ namespace Jalmevo.Client.Api.Tests
         }
 
         [Fact]
-        public void J7_PrintDocumentGivesPdf()
+        public void PrintDocumentGivesPdf()
         {
             var api = _server.CreateApi();
             var id = SendWaybill(api);
@@ -153,7 +153,7 @@ namespace Jalmevo.Client.Api.Tests
         }
 
         [Fact]
-        public void J9_AcceptAndReject()
+        public void AcceptAndReject()
         {
             var api = _server.CreateApi();
             var accepted = SendWaybill(api);
@@ -170,7 +170,7 @@ namespace Jalmevo.Client.Api.Tests
         }
 
         [Fact]
-        public void J11_CancellationOfferAndItsRejection()
+        public void CancellationOfferAndItsRejection()
         {
             var api = _server.CreateApi();
             var id = SendWaybill(api, resignRequired: false);
@@ -186,7 +186,7 @@ namespace Jalmevo.Client.Api.Tests
         }
 
         [Fact]
-        public void J12_SendCustomerInformationWithRawData()
+        public void SendCustomerInformationWithRawData()
         {
             var api = _server.CreateApi();
             var id = SendWaybill(api);

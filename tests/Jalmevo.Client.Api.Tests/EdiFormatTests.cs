@@ -54,7 +54,7 @@ namespace Jalmevo.Client.Api.Tests
         }
 
         [Fact]
-        public void J18_DesadvExportsToXmlAndImportsBack()
+        public void DesadvExportsToXmlAndImportsBack()
         {
             var document = new DesadvDocument
             {
@@ -93,7 +93,7 @@ namespace Jalmevo.Client.Api.Tests
         }
 
         [Fact]
-        public void J18_PricatExportsToXmlAndImportsBack()
+        public void PricatExportsToXmlAndImportsBack()
         {
             var document = new PricatDocument();
             document.Pricat.Num = "PL-3";
@@ -121,7 +121,7 @@ namespace Jalmevo.Client.Api.Tests
         }
 
         [Fact]
-        public void J18_OrdersExportsToXmlAndImportsBack()
+        public void OrdersExportsToXmlAndImportsBack()
         {
             var document = new OrdersDocument
             {
@@ -161,7 +161,7 @@ namespace Jalmevo.Client.Api.Tests
         }
 
         [Fact]
-        public void J18_OrdrspExportsToXmlAndImportsBack()
+        public void OrdrspExportsToXmlAndImportsBack()
         {
             var document = new OrdrspDocument
             {

@@ -32,7 +32,7 @@ namespace Jalmevo.Client.Api.Tests
         private static SignerWithRights BuyerSigner() => Signer(BuyerInn, AreaOfAuthorityType.PersonResponsibleForProcessingTheTventsOfWhatHappened, SignerPersonStatusType.OtherAuthorizedEmployeeOfTheOrganization);
 
         [Fact]
-        public void J18_UniversalInvoiceExportsToXmlAndImportsBack()
+        public void UniversalInvoiceExportsToXmlAndImportsBack()
         {
             var document = new UniversalInvoiceDocument
             {
@@ -69,7 +69,7 @@ namespace Jalmevo.Client.Api.Tests
         }
 
         [Fact]
-        public void J18_ExpInvoiceExportsToXmlAndImportsBack()
+        public void ExpInvoiceExportsToXmlAndImportsBack()
         {
             var document = new ExpInvoiceDocument
             {
@@ -109,7 +109,7 @@ namespace Jalmevo.Client.Api.Tests
         }
 
         [Fact]
-        public void J18_ExpInvoiceCustomerTitleExportsToXmlAndImportsBack()
+        public void ExpInvoiceCustomerTitleExportsToXmlAndImportsBack()
         {
             var document = new ExpInvoiceCustomerTitleDocument
             {
@@ -147,7 +147,7 @@ namespace Jalmevo.Client.Api.Tests
             Assert.Equal(BuyerInn, back.Signers.Single().JuristicPerson.Inn);
         }
         [Fact]
-        public void J18_UniversalInvoiceCustomerTitleExportsToXmlAndImportsBack()
+        public void UniversalInvoiceCustomerTitleExportsToXmlAndImportsBack()
         {
             var document = new UniversalInvoiceCustomerTitleDocument
             {
@@ -186,7 +186,7 @@ namespace Jalmevo.Client.Api.Tests
         }
 
         [Fact]
-        public void J18_CorExpInvoiceCustomerTitleExportsToXmlAndImportsBack()
+        public void CorExpInvoiceCustomerTitleExportsToXmlAndImportsBack()
         {
             var document = new CorExpInvoiceCustomerTitleDocument
             {
@@ -319,7 +319,7 @@ namespace Jalmevo.Client.Api.Tests
         }
 
         [Fact]
-        public void J18_CorExpInvoiceExportsIncreaseAndDecreaseLinesAndImportsThemBack()
+        public void CorExpInvoiceExportsIncreaseAndDecreaseLinesAndImportsThemBack()
         {
             var document = new CorExpInvoiceDocument
             {

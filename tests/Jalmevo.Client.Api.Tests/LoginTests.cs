@@ -11,7 +11,7 @@ namespace Jalmevo.Client.Api.Tests
         public void Dispose() => _server.Dispose();
 
         [Fact]
-        public void J1_LoginWithCertificateGetsToken()
+        public void LoginWithCertificateGetsToken()
         {
             var api = _server.CreateApi();
 

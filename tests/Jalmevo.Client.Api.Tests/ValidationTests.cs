@@ -12,7 +12,7 @@ namespace Jalmevo.Client.Api.Tests
     public class ValidationTests
     {
         [Fact]
-        public void J19_ValidateNamesEmptyRequiredFieldAndPassesOnceFilled()
+        public void ValidateNamesEmptyRequiredFieldAndPassesOnceFilled()
         {
             var document = TradingWorkResultNoticeFormatTests.NewWorkResult(TradingWorkResultNoticeFormatTests.JuristicSigner(
                 SignerPersonStatusType.EmployeeOfTheOrganizationSellerOfGoods, AreaOfAuthorityType.PersoWhoHasCommittedTheTransaction));
@@ -27,7 +27,7 @@ namespace Jalmevo.Client.Api.Tests
         }
 
         [Fact]
-        public void J19_ValidateChecksEachElementOfAList()
+        public void ValidateChecksEachElementOfAList()
         {
             var document = ContainerTests.Upd();
             ((Entity.Knd1115131.UlEconomicLifeParticipiantInfo)document.Sellers[0]).Inn = "770100000";

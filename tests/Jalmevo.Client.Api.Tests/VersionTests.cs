@@ -7,7 +7,7 @@ namespace Jalmevo.Client.Api.Tests
     public class VersionTests
     {
         [Fact]
-        public void J20_ProductVersionNamesProductCodeAndAssemblyVersion()
+        public void ProductVersionNamesProductCodeAndAssemblyVersion()
         {
             var version = typeof(JalmevoSdkProduct).Assembly.GetName().Version.ToString();
 
