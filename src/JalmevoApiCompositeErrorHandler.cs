@@ -31,11 +31,11 @@ namespace Jalmevo.Client.Api
 
             if (jalmevoApiErrorDescription.InnerException is FileNotFoundException fnfe)
             {
-                var requiredAssemblyAphbeticalIndex = fnfe.FileName.IndexOf(',');
+                var commaIndex = fnfe.FileName.IndexOf(',');
                 string assemblyName;
-                if (requiredAssemblyAphbeticalIndex >= 0)
+                if (commaIndex >= 0)
                 {
-                    assemblyName = fnfe.FileName.Substring(0, requiredAssemblyAphbeticalIndex);
+                    assemblyName = fnfe.FileName.Substring(0, commaIndex);
                 }
                 else
                 {

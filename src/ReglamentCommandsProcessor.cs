@@ -42,9 +42,9 @@ namespace Jalmevo.Client.Api
                 try
                 {
                     result = processor(c);
-                    if (result is ISessioned shared && c is ISessioned ss && !string.IsNullOrEmpty(ss.Key))
+                    if (result is ISessioned sessionedResult && c is ISessioned sessionedCommand && !string.IsNullOrEmpty(sessionedCommand.Key))
                     {
-                        shared.Key = ss.Key;
+                        sessionedResult.Key = sessionedCommand.Key;
                     }
                 }
                 catch (Exception ex)

@@ -440,13 +440,13 @@ namespace Jalmevo.Client.Api.Converters
                 return null;
             }
 
-            var receiverDepartment = additionalData.FirstOrDefault(d => d.Name == name);
-            if (receiverDepartment == null)
+            var parameter = additionalData.FirstOrDefault(d => d.Name == name);
+            if (parameter == null)
             {
                 return null;
             }
 
-            return receiverDepartment.Value;
+            return parameter.Value;
         }
         #endregion
     }

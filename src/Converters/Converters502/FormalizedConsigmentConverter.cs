@@ -296,10 +296,10 @@ namespace Jalmevo.Client.Api.Converters.Converters502
         /// <returns>Информацию о товарах.</returns>
         private static ECD.Product[] ConvertProducts(List<ConsigmentProduct> list)
         {
-            List<ECD.Product> web = new List<ECD.Product>();
+            List<ECD.Product> products = new List<ECD.Product>();
             if (list == null)
             {
-                return web.ToArray();
+                return products.ToArray();
             }
 
             foreach (ConsigmentProduct obj in list)
@@ -331,9 +331,9 @@ namespace Jalmevo.Client.Api.Converters.Converters502
                     TaxSum = obj.TaxAmount == null ? 0 : obj.TaxAmount.Value,
                     TaxSumSpecified = obj.TaxAmount == null ? false : true
                 };
-                web.Add(item);
+                products.Add(item);
             }
-            return web.ToArray();
+            return products.ToArray();
         }
 
         /// <summary>

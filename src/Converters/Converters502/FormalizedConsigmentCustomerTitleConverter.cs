@@ -63,30 +63,30 @@ namespace Jalmevo.Client.Api.Converters.Converters502
       if (document.Dokument.Podpisant != null)
       {
         // ИП
-        if (document.Dokument.Podpisant.Item is FailDokumentPodpisantIP noSignIp)
+        if (document.Dokument.Podpisant.Item is FailDokumentPodpisantIP signerIp)
         {
           result.Signer.JuristicPerson = null;
           result.Signer.IndividualEntrepreneur = new IndividualEntrepreneurSigner
           {
-            Inn = noSignIp.INNFL,
-            LastName = noSignIp.FIO.Familiya,
-            FirstName = noSignIp.FIO.Imya,
-            MiddleName = noSignIp.FIO.Otchestvo,
-            RegistrationRequisites = noSignIp.SvGosRegIP
+            Inn = signerIp.INNFL,
+            LastName = signerIp.FIO.Familiya,
+            FirstName = signerIp.FIO.Imya,
+            MiddleName = signerIp.FIO.Otchestvo,
+            RegistrationRequisites = signerIp.SvGosRegIP
           };
         }
 
         // ЮЛ
-        if (document.Dokument.Podpisant.Item is FailDokumentPodpisantuL noSignUl)
+        if (document.Dokument.Podpisant.Item is FailDokumentPodpisantuL signerUl)
         {
           result.Signer.IndividualEntrepreneur = null;
           result.Signer.JuristicPerson = new JuristicPersonSigner
           {
-            Inn = noSignUl.INNUL,
-            LastName = noSignUl.FIO.Familiya,
-            FirstName = noSignUl.FIO.Imya,
-            MiddleName = noSignUl.FIO.Otchestvo,
-            JobTitle = noSignUl.Doljn
+            Inn = signerUl.INNUL,
+            LastName = signerUl.FIO.Familiya,
+            FirstName = signerUl.FIO.Imya,
+            MiddleName = signerUl.FIO.Otchestvo,
+            JobTitle = signerUl.Doljn
           };
         }
       }

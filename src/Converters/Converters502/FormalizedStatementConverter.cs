@@ -26,7 +26,7 @@ namespace Jalmevo.Client.Api.Converters.Converters502
 				return null;
 			}
 
-			string identifierFromNumberDate = Guid.NewGuid().ToString("D").ToUpper();
+			string guid = Guid.NewGuid().ToString("D").ToUpper();
 			var svUchDokObor = new Document.FormalizedStatement.FailSvUchDokObor
 			{
 				IdOtpr = document.Vendor?.Identifier,
@@ -40,7 +40,7 @@ namespace Jalmevo.Client.Api.Converters.Converters502
 			};
 
 			string idFailDokumenta = string.IsNullOrWhiteSpace(document.DocumentFileIdentifier)
-				? $"DP_IAKTPRM_{document.Customer.Identifier}_{document.Vendor?.Identifier}_{DateTime.Now:yyyyMMdd}_{identifierFromNumberDate}"
+				? $"DP_IAKTPRM_{document.Customer.Identifier}_{document.Vendor?.Identifier}_{DateTime.Now:yyyyMMdd}_{guid}"
 				: document.DocumentFileIdentifier;
 
 			var podpisant = new Document.FormalizedStatement.FailDokumentPodpisant
