@@ -348,7 +348,7 @@ namespace Jalmevo.Client.Api
 				if (string.IsNullOrWhiteSpace(fileName))
 					throw new ArgumentNullException("fileName", "Имя файла не может быть пустым.");
 
-				var packageName = Path.GetFileName((string)fileName);
+				var packageName = Path.GetFileName(fileName);
 
 				var query = packageName;
 

@@ -17,8 +17,7 @@ namespace Jalmevo.Client.Api.Converters
 			XmlSerializer serializer = new XmlSerializer(typeof(ContainerDescriptionDto));
 			using (StringReader reader = new StringReader(xml))
 			{
-				ContainerDescriptionDto container = (ContainerDescriptionDto)serializer.Deserialize(reader);
-				return container;
+				return (ContainerDescriptionDto)serializer.Deserialize(reader);
 			}
 		}
 

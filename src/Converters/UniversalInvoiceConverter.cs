@@ -320,7 +320,7 @@ public class UniversalInvoiceConverter
         {
             if (personWhoDelivery is EmployeeOfSellerOrganization)
             {
-                obj.Item = FillSvLicPerRabOrgProd((EmployeeOfSellerOrganization)(object)personWhoDelivery);
+                obj.Item = FillSvLicPerRabOrgProd((EmployeeOfSellerOrganization)personWhoDelivery);
             }
             else
             {
@@ -328,7 +328,7 @@ public class UniversalInvoiceConverter
                 {
                     throw new InvalidOperationException("Neizvestnyj tip personWhoDelivery");
                 }
-                obj.Item = FillSvLicPerInLico((EmployeeOfSellerOrganizationFl)(object)personWhoDelivery);
+                obj.Item = FillSvLicPerInLico((EmployeeOfSellerOrganizationFl)personWhoDelivery);
             }
         }
         else
@@ -1220,7 +1220,7 @@ public class UniversalInvoiceConverter
         UchastnikTipIdSv uchastnikTipIdSv = new UchastnikTipIdSv();
         if (seller is IpEconomicLifeParticipiantInfo)
         {
-            IpEconomicLifeParticipiantInfo ipEconomicLifeParticipiantInfo = (IpEconomicLifeParticipiantInfo)(object)seller;
+            IpEconomicLifeParticipiantInfo ipEconomicLifeParticipiantInfo = (IpEconomicLifeParticipiantInfo)seller;
             uchastnikTipIdSv.Item = new SvIPTip
             {
                 INNFL = ipEconomicLifeParticipiantInfo.Inn,
@@ -1236,7 +1236,7 @@ public class UniversalInvoiceConverter
         }
         else if (seller is FlEconomicLifeParticipiantInfo)
         {
-            FlEconomicLifeParticipiantInfo flEconomicLifeParticipiantInfo = (FlEconomicLifeParticipiantInfo)(object)seller;
+            FlEconomicLifeParticipiantInfo flEconomicLifeParticipiantInfo = (FlEconomicLifeParticipiantInfo)seller;
             uchastnikTipIdSv.Item = new SvFLTip
             {
                 FIO = new FIOTip
@@ -1252,7 +1252,7 @@ public class UniversalInvoiceConverter
         }
         else if (seller is ForeignEconomicLifeParticipiantInfo)
         {
-            ForeignEconomicLifeParticipiantInfo foreignEconomicLifeParticipiantInfo = (ForeignEconomicLifeParticipiantInfo)(object)seller;
+            ForeignEconomicLifeParticipiantInfo foreignEconomicLifeParticipiantInfo = (ForeignEconomicLifeParticipiantInfo)seller;
             uchastnikTipIdSv.Item = new UchastnikTipIdSvSvInNeUch
             {
                 InyeSved = foreignEconomicLifeParticipiantInfo.OtherInfo,
@@ -1265,7 +1265,7 @@ public class UniversalInvoiceConverter
             {
                 throw new InvalidOperationException("Neizvestnyj tip seller: " + seller.GetType());
             }
-            UlEconomicLifeParticipiantInfo ulEconomicLifeParticipiantInfo = (UlEconomicLifeParticipiantInfo)(object)seller;
+            UlEconomicLifeParticipiantInfo ulEconomicLifeParticipiantInfo = (UlEconomicLifeParticipiantInfo)seller;
             uchastnikTipIdSv.Item = new UchastnikTipIdSvSvJuLUch
             {
                 INNJuL = ulEconomicLifeParticipiantInfo.Inn,
