@@ -1494,7 +1494,7 @@ public class UniversalInvoiceConverter
         {
             return result.ToString("###0.##", CultureInfo.InvariantCulture);
         }
-        return "без НДС";
+        return TaxRateWithoutRate;
     }
 
     private static string ConvertExciseToString(object exciseTaxAmount)
@@ -1688,14 +1688,14 @@ public class UniversalInvoiceConverter
         }
         return taxRate switch
         {
-            "0" => FajlDokumentTablSchFaktSvedTovNalSt.Item0,
+            TaxRate0 => FajlDokumentTablSchFaktSvedTovNalSt.Item0,
             TaxRate10 => FajlDokumentTablSchFaktSvedTovNalSt.Item10,
             TaxRate18 => FajlDokumentTablSchFaktSvedTovNalSt.Item18,
             TaxRate20 => FajlDokumentTablSchFaktSvedTovNalSt.Item20,
             TaxRate10110 => FajlDokumentTablSchFaktSvedTovNalSt.Item10110,
             TaxRate18118 => FajlDokumentTablSchFaktSvedTovNalSt.Item18118,
             TaxRate20120 => FajlDokumentTablSchFaktSvedTovNalSt.Item20120,
-            "без НДС" => FajlDokumentTablSchFaktSvedTovNalSt.bezNDS,
+            TaxRateWithoutRate => FajlDokumentTablSchFaktSvedTovNalSt.bezNDS,
             TaxRateCalculatedByAgent => FajlDokumentTablSchFaktSvedTovNalSt.NDSischisljaetsjaNalogovymAgentom,
             _ => throw new ArgumentException($"Neizvestnoe znachenie Nalogovoj stavki: {taxRate}!"),
         };
@@ -1709,7 +1709,7 @@ public class UniversalInvoiceConverter
             return null;
         }
         object item;
-        if (ndsTaxAmount == "без НДС")
+        if (ndsTaxAmount == TaxRateWithoutRate)
         {
             item = SumNDSTipBezNDS.bezNDS;
         }

@@ -3,6 +3,7 @@ using System.Linq;
 using Jalmevo.Client.Api.Entity;
 using Jalmevo.Client.Api.Entity.DocFlow;
 using Jalmevo.Client.Api.Exceptions;
+using Jalmevo.Server;
 using Jalmevo.TTC.Container;
 using Xunit;
 
@@ -104,9 +105,9 @@ namespace Jalmevo.Client.Api.Tests
             var taskId = _api.SendTask(TaskType.Negotiation, StoreDocflow(), department);
             _api.RejectTask(taskId);
 
-            Assert.Equal(1504, Assert.Throws<JalmevoApiException>(() => _api.AcceptTask(taskId)).ApiErrorCode);
-            Assert.Equal(1503, Assert.Throws<JalmevoApiException>(() => _api.GetFullTaskInfo(Guid.NewGuid())).ApiErrorCode);
-            Assert.Equal(1300, Assert.Throws<JalmevoApiException>(() => _api.SendTask(TaskType.Sign, Guid.NewGuid(), department)).ApiErrorCode);
+            Assert.Equal(TaskRoutes.TaskClosedCode, Assert.Throws<JalmevoApiException>(() => _api.AcceptTask(taskId)).ApiErrorCode);
+            Assert.Equal(TaskRoutes.TaskNotFoundCode, Assert.Throws<JalmevoApiException>(() => _api.GetFullTaskInfo(Guid.NewGuid())).ApiErrorCode);
+            Assert.Equal(DocflowRoutes.DocflowNotFoundCode, Assert.Throws<JalmevoApiException>(() => _api.SendTask(TaskType.Sign, Guid.NewGuid(), department)).ApiErrorCode);
         }
     }
 }
