@@ -4,14 +4,16 @@ namespace Jalmevo.Client.Api.COM
     using System.Runtime.InteropServices;
 
     /// <summary>
-    ///     Реализация IObjectSafety. Для нормальной работы с Java  и IObjectSafety требуется наличие в параметрах конструктора
-    ///     класса значения INTERFACESAFE_FOR_UNTRUSTED_CALLER.
-    ///     INTERFACESAFE_FOR_UNTRUSTED_CALLER снимает ограничения для недоверяемого скриптлета
+    ///     Реализация IObjectSafety. Объекты SDK читают локальные файлы и подписывают ключом пользователя, поэтому не объявляют
+    ///     себя безопасными для недоверенных вызывающих и данных (INTERFACESAFE_FOR_UNTRUSTED_CALLER, INTERFACESAFE_FOR_UNTRUSTED_DATA):
+    ///     скрипт страницы может их использовать только там, где это разрешают настройки зоны браузера
     /// </summary>
     [Serializable]
     [ComVisible(true)]
     public abstract class ComObjectSafety : IObjectSafety
     {
+        private const int E_FAIL = unchecked((int)0x80004005);
+
         /// <summary>
         ///     Параметры скриптовой безопасности для COM объектов
         /// </summary>
@@ -43,18 +45,15 @@ namespace Jalmevo.Client.Api.COM
         int IObjectSafety.GetInterfaceSafetyOptions(ref Guid riid, out Int32 pdwSupportedOptions,
                                                     out Int32 pdwEnabledOptions)
         {
-            var objSafetyOptsFlags = (ObjectSafetyOptions.INTERFACESAFE_FOR_UNTRUSTED_CALLER |
-                                      ObjectSafetyOptions.INTERFACESAFE_FOR_UNTRUSTED_DATA);
-
-            pdwSupportedOptions = (int)objSafetyOptsFlags;
-            pdwEnabledOptions = (int)objSafetyOptsFlags;
+            pdwSupportedOptions = 0;
+            pdwEnabledOptions = 0;
 
             return 0; //ok
         }
 
         int IObjectSafety.SetInterfaceSafetyOptions(ref Guid riid, Int32 dwOptionSetMask, Int32 dwEnabledOptions)
         {
-            return 0; /*ok*/
+            return (dwOptionSetMask & dwEnabledOptions) == 0 ? 0 /*ok*/ : E_FAIL;
         }
     }
 }

@@ -57,5 +57,17 @@ namespace Jalmevo.Client.Api.Tests
             Assert.Throws<ArgumentNullException>(() =>
                 new Factory().CreateApi(_server.Url, false, "", _server.Certificate.Certificate.RawData, null));
         }
+
+        [Fact]
+        public void ComObjectsAreNotMarkedSafeForUntrustedScripts()
+        {
+            var safety = (COM.IObjectSafety)new Factory();
+            var iid = typeof(COM.IComJalmevoApi).GUID;
+            const int untrusted = (int)(COM.ComObjectSafety.ObjectSafetyOptions.INTERFACESAFE_FOR_UNTRUSTED_CALLER | COM.ComObjectSafety.ObjectSafetyOptions.INTERFACESAFE_FOR_UNTRUSTED_DATA);
+
+            Assert.NotEqual(0, safety.SetInterfaceSafetyOptions(ref iid, untrusted, untrusted));
+            safety.GetInterfaceSafetyOptions(ref iid, out _, out var enabled);
+            Assert.Equal(0, enabled);
+        }
     }
 }
