@@ -9,7 +9,7 @@ namespace Jalmevo.Client.Api.Entity
         /// <summary>
         /// Количество
         /// </summary>
-        public int Quantity { get; set; }
+        public decimal Quantity { get; set; }
 
         /// <summary>
         /// Количество в потребительских единицах товара (для фасованной продукции) 

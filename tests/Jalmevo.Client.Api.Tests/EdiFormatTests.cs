@@ -69,6 +69,7 @@ namespace Jalmevo.Client.Api.Tests
             document.Orders.Add(new OrderData { Id = "1", Num = "ORD-1", Date = new DateTime(2024, 4, 30) });
             document.Products.Add(Product("1", "Стол", "4600000000011", "100"));
             document.Products.Add(Product("2", "Стул", "4600000000028", "50"));
+            document.Products[1].QuantityDetail.Quantity = 2.5m;
 
             var xml = document.ExportToXmlString();
 
@@ -86,7 +87,7 @@ namespace Jalmevo.Client.Api.Tests
             Assert.Equal("7702000002", back.Buyer.Inn);
             Assert.Equal("150", back.GrossPrice.Price);
             AssertGoods(back.Products.ToArray());
-            Assert.Equal(2, back.Products[1].QuantityDetail.Quantity);
+            Assert.Equal(2.5m, back.Products[1].QuantityDetail.Quantity);
             Assert.Equal("044525225", back.Supplier.Bank.BIK);
             Assert.Equal("7707083893", back.Buyer.Bank.INN);
             Assert.Equal(40702810900000000001m, back.Buyer.Bank.RCA);
@@ -137,7 +138,7 @@ namespace Jalmevo.Client.Api.Tests
             var goods = new GoodsData { QuantityTypeGoods = 2 };
             goods.Products.Add(Product("1", "Стол", "4600000000011", "100"));
             goods.Products.Add(Product("2", "Стул", "4600000000028", "50"));
-            goods.Products[1].QuantityDetail.Quantity = 300;
+            goods.Products[1].QuantityDetail.Quantity = 300.5m;
             document.Goods.Add(goods);
 
             var xml = document.ExportToXmlString();
@@ -154,7 +155,7 @@ namespace Jalmevo.Client.Api.Tests
             Assert.Equal("7701000001", back.Supplier.Inn);
             Assert.Equal("Петров", back.Buyer.User.Ceo.SURNAME);
             AssertGoods(back.Goods.Single().Products.ToArray());
-            Assert.Equal(300, back.Goods.Single().Products[1].QuantityDetail.Quantity);
+            Assert.Equal(300.5m, back.Goods.Single().Products[1].QuantityDetail.Quantity);
             Assert.Equal("044525225", back.Buyer.Bank.BIK);
             Assert.Equal("7707083893", back.Supplier.Bank.INN);
             Assert.Equal(40702810900000000001m, back.Supplier.Bank.RCA);

@@ -224,13 +224,13 @@ namespace Jalmevo.Client.Api.Document.Desadv {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     public partial class DESADVGOODSPRODUCTQUANTITYDETAILS {
         
-        private int qUANTITYField;
+        private decimal qUANTITYField;
         
         private string qUANTITYOFCUINTUField;
         
         private string mEASUREField;
         
-        public int QUANTITY {
+        public decimal QUANTITY {
             get {
                 return this.qUANTITYField;
             }

@@ -906,13 +906,13 @@ namespace Jalmevo.Client.Api.Document.Orders {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class QUANTITYDETAILSType {
         
-        private int qUANTITYField;
+        private decimal qUANTITYField;
         
         private string qUANTITYOFCUINTUField;
         
         private string mEASUREField;
         
-        public int QUANTITY {
+        public decimal QUANTITY {
             get {
                 return this.qUANTITYField;
             }
