@@ -65,6 +65,7 @@ namespace Jalmevo.Client.Api.Entity
             Signers = new List<SignerWithRights>();
 
             WorksDescription = new FormalizedStatementWorksDescription();
+            DocumentDetails = new SvDokPru { ContentOfEconomicalLife1 = new SodFhZh1() };
             WorkOfficialPerson = new WorkOfficialPerson();
             AdditionalInformation = new AdditionalInformation();
 

@@ -93,6 +93,7 @@ namespace Jalmevo.Client.Api.Tests
             Assert.Equal("6000", Attr(x, "ОписРабот", "СтУчНДСИт"));
 
             var back = new FormalizedWorkResultDocument();
+            Assert.Null(back.Vendor);
             back.ImportFromXmlString(xml);
             Assert.Equal("2AL-SELLER", back.Sender.Identifier);
             Assert.Equal("2AL-BUYER", back.Recipient.Identifier);
