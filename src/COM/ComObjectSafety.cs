@@ -12,7 +12,7 @@ namespace Jalmevo.Client.Api.COM
     [ComVisible(true)]
     public abstract class ComObjectSafety : IObjectSafety
     {
-        private const int E_FAIL = unchecked((int)0x80004005);
+        private const int UnspecifiedErrorCode = unchecked((int)0x80004005);
 
         /// <summary>
         ///     Параметры скриптовой безопасности для COM объектов
@@ -53,7 +53,7 @@ namespace Jalmevo.Client.Api.COM
 
         int IObjectSafety.SetInterfaceSafetyOptions(ref Guid riid, Int32 dwOptionSetMask, Int32 dwEnabledOptions)
         {
-            return (dwOptionSetMask & dwEnabledOptions) == 0 ? 0 /*ok*/ : E_FAIL;
+            return (dwOptionSetMask & dwEnabledOptions) == 0 ? 0 /*ok*/ : UnspecifiedErrorCode;
         }
     }
 }
